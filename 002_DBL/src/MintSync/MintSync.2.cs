@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
-using System.Xml;
 using Ionic.Zip;
 using Newtonsoft.Json.Linq;
 

@@ -7,7 +7,6 @@ using System.Net.Mail;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DBL;
-using GlobleCls;
 
 namespace MintSync
 {
@@ -16,18 +15,6 @@ namespace MintSync
         #region " Class Level Attribute "
         //* Class level Object Creation Here *//
 
-        DBL.DBL ObjDbl = new DBL.DBL();
-        GlobleClass ObjGloble = new GlobleClass();
-        Connection ObjCon = new Connection();
-
-        public string _FolderName_Import = "MintSyncImport";
-
-        JsonReturnFormat objJRF = new JsonReturnFormat();
-        string _FolderPath_Main="";
-
-        string _JsonREturn_Msg = "";
-        string  _serverConstr="";
-        string _ReturnJsonPayload_format = "";
         #endregion
 
         private static string SqlText(string value)

@@ -13,8 +13,6 @@ namespace MintSync
 {
     public partial class MintSync
     {
-        DBL.DBL ObjDbl = null;
-        GlobleClass ObjGloble;
 
         /// <summary>
         /// Doubles each single quote so the value can sit inside a quoted SQL literal. A null value

@@ -22,11 +22,6 @@ namespace MintSync
     public partial class MintSync
     {
 
-        DBL.DBL ObjDbl;
-        Connection ObjCon;
-
-        string _serverConstr;
-        SqlConnection _SQLCON;
 
         /// <summary>
         /// Reads the file named by JsonData, takes its "deletedata" object and runs one delete pass
@@ -356,7 +351,7 @@ namespace MintSync
             string strmsg = "file not upload.";
             // The central connection string is cached after the first call. It must not be null
             // here, because Trim is called on it.
-            if (_serverConstr.Trim() == "") _serverConstr = ObjCon.GetLORNEVEX_ConStr();//fetch server constr only once
+            if (_serverConstr.Trim() == "") _serverConstr = ObjCon.GetCFISI_ConStr();//fetch server constr only once
             DataTable _clientdt = ObjCon.getdata("SELECT * FROM CustomerMaster WHERE ClientCode='" + (clientcode ?? "").Replace("'", "''") + "'", _serverConstr);
                 if (_clientdt.Rows.Count > 0)
                 {

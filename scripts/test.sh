@@ -1,0 +1,8 @@
+#!/bin/bash
+# Builds the solution and runs every test under Mono (MONO_IOMAP=all for the code's "\" paths),
+# with a virtual display for the forms.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build All.sln
+xvfb-run -a dotnet test All.sln --no-build
