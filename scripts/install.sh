@@ -7,4 +7,4 @@ $SUDO apt-get update
 DEBIAN_FRONTEND=noninteractive $SUDO apt-get install -y --no-install-recommends \
   mono-devel libmono-system-windows-forms4.0-cil libmono-system-data4.0-cil \
   libmono-system-management4.0-cil libmono-system-web4.0-cil libmono-microsoft-csharp4.0-cil \
-  xvfb xauth vsftpd
+  xvfb xauth vsftpd db-util sqlite3 openssl python3

@@ -68,13 +68,25 @@ sealed partial class Session : IServerInfo, IDisposable
         cmd.ExecuteNonQuery();
     }
 
-    void AttachAll()
+    /// <summary>Attaches the other databases a statement names (SQLite allows ten at a time, so
+    /// those not named go first when the room runs out).</summary>
+    void Attach(List<Tok> stmt)
     {
-        foreach (var f in Directory.GetFiles(folder, "*.db"))
+        var needed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        for (int i = 0; i + 1 < stmt.Count; i++)
+            if (stmt[i].IsName && stmt[i + 1].Kind == K.Dot && !stmt[i].Text.Equals(CurrentDb, StringComparison.OrdinalIgnoreCase) && IsDatabase(stmt[i].Text))
+                needed.Add(stmt[i].Text);
+        foreach (var name in needed)
         {
-            string name = Path.GetFileNameWithoutExtension(f);
-            if (attached.Add(name))
-                Exec("ATTACH DATABASE '" + f.Replace("'", "''") + "' AS \"" + name.Replace("\"", "\"\"") + "\"");
+            if (attached.Contains(name)) continue;
+            foreach (var old in attached.Where(a => !needed.Contains(a) && !a.Equals(CurrentDb, StringComparison.OrdinalIgnoreCase)).ToList())
+            {
+                if (attached.Count < 10) break;
+                Exec("DETACH DATABASE \"" + old.Replace("\"", "\"\"") + "\"");
+                attached.Remove(old);
+            }
+            Exec("ATTACH DATABASE '" + FileOf(name).Replace("'", "''") + "' AS \"" + name.Replace("\"", "\"\"") + "\"");
+            attached.Add(name);
         }
     }
 
@@ -107,10 +119,10 @@ sealed partial class Session : IServerInfo, IDisposable
     /// <summary>Runs a batch; params are the values of an sp_executesql call.</summary>
     public IEnumerable<StatementResult> Execute(string batch, Dictionary<string, object> parameters)
     {
-        AttachAll();
         var toks = TSql.Tokenize(batch);
         foreach (var stmt in TSql.Split(toks))
         {
+            Attach(stmt);
             string text = batch.Substring(stmt[0].Start, stmt[^1].End - stmt[0].Start);
             Step step;
             try { step = new Translator(this).Translate(stmt, text); }
@@ -127,7 +139,6 @@ sealed partial class Session : IServerInfo, IDisposable
         {
             case UseDb u:
                 Use(u.Name, false);
-                AttachAll();
                 return new StatementResult();
             case NoOp n:
                 if (n.NoCount.HasValue) NoCount = n.NoCount.Value;

@@ -33,7 +33,8 @@ static class Program
             session.Use(db, true);
             foreach (var batch in System.Text.RegularExpressions.Regex.Split(File.ReadAllText(file), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 if (batch.Trim() != "")
-                    foreach (var _ in session.Execute(batch, null)) { }
+                    try { foreach (var _ in session.Execute(batch, null)) { } }
+                    catch (SqlError e) { Console.Error.WriteLine(file + ": " + e.Message); return 1; }
         }
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();

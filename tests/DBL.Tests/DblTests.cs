@@ -30,7 +30,8 @@ namespace DBL.Tests
             Assert.Equal(new object[] { 1, 2 }, new[] { rows.Rows[0]["RowId"], rows.Rows[1]["RowId"] });
             Assert.Equal(new DateTime(2021, 3, 5, 10, 15, 0), rows.Rows[0]["InsertTime"]);
             Assert.Equal(true, rows.Rows[0]["IsVarify"]);
-            Assert.Equal(DBNull.Value, rows.Rows[1]["Dr_Amt"]);
+            // Dr_Amt was left out of the second insert, so the column's default applies.
+            Assert.Equal(0.0, rows.Rows[1]["Dr_Amt"]);
 
             // Only the supplied properties change: Dr_Amt and the type stay as they were.
             Assert.Equal(1, dbl.Update(new AccountTransactionProperty { RowId = 1, Cr_Amt = 3, Remarks = "paid" }, "AccountTransaction"));

@@ -18,8 +18,35 @@ static class StandIn
         return dir;
     }
 
+    public static string Env(string name) => Environment.GetEnvironmentVariable(name);
+
+    /// <summary>Serves the encrypted settings (web stand-in) that name this online database, at
+    /// the addresses MintSync and SolreLia download them from.</summary>
+    public static void ServeSettings(string onlineDb)
+    {
+        string text = onlineDb == null ? null : EnCryptDecrypt.CryptorEngine.Encrypt("{\"mainyewmintsync\":{\"connstr\":\"" + Sql(onlineDb) + "\"}}", true);
+        foreach (string page in new[] { "config.example/sync/settings.html", "config.example/BlendSync/prjSync.html" })
+        {
+            string file = Path.Combine(Env("WEB_ROOT"), page);
+            if (text == null) File.Delete(file); else File.WriteAllText(file, text);
+        }
+    }
+
+    /// <summary>A fresh working folder made the current directory, with winrar.exe in it as a
+    /// shop's install folder has.</summary>
+    public static string NewWorkFolder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "work_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        Directory.CreateDirectory(dir);
+        string winrar = Env("WINRAR");
+        File.Copy(winrar, Path.Combine(dir, "winrar.exe"));
+        File.Copy(Path.Combine(Path.GetDirectoryName(winrar), "DotNetZip.dll"), Path.Combine(dir, "DotNetZip.dll"));
+        Environment.CurrentDirectory = dir;
+        return dir;
+    }
+
     public static string Sql(string db) =>
-        "Data Source=127.0.0.1," + Environment.GetEnvironmentVariable("SQL_PORT") + ";Initial Catalog=" + db + ";User ID=sa;Password=x;";
+        "Data Source=127.0.0.1," + Env("SQL_PORT") + ";Initial Catalog=" + db + ";User ID=sa;Password=x;";
 
     /// <summary>A new database made from the given scripts (paths under the repository root).</summary>
     public static string NewDb(string prefix, params string[] scripts)

@@ -134,12 +134,12 @@ namespace MintSync
                                                                 
                                                                 System.IO.FileInfo fileinfo = new System.IO.FileInfo(_FileNamePath);
                                                                 string q = "insert into MintSyncImportFileMaster(FromDate,ToDate,FileName,FileSize,FromClientCode,InsertDateTime,Comp_id,Year_id,User_id,ClientCode,ExportClientCode)  "
-                                                                        + " Values('" + dtFilesList.Rows[i]["fromdate112"].ToString() + "','" + dtFilesList.Rows[i]["todate112"].ToString() + "','" + dtFilesList.Rows[i]["filename"].ToString() + "','" + fileinfo.Length.ToString() + "','" + SqlText(_ExpoertFromClientCode) + "',getdate()," + _Year + "," + _ComId + "," + _User_id + ",'" + SqlText(ClientCode) + "','" + dtClient_Export.Rows[0]["ClientCode"].ToString() + "')";
+                                                                        + " Values('" + dtFilesList.Rows[i]["fromdate112"].ToString() + "','" + dtFilesList.Rows[i]["todate112"].ToString() + "','" + dtFilesList.Rows[i]["filename"].ToString() + "','" + fileinfo.Length.ToString() + "','" + SqlText(_ExpoertFromClientCode) + "',getdate()," + _ComId + "," + _Year + "," + _User_id + ",'" + SqlText(ClientCode) + "','" + dtClient_Export.Rows[0]["ClientCode"].ToString() + "')";
 
                                                                 try { ObjDbl.ExecuteDataTable(q);} catch { }
 
                                                                 q = "insert into ImportFileMaster(CustomerID,FromDate,ToDate,FileName,InserTime,InsertComputerName,IPAddress,FileSize,Comp_id,Year_id,User_id,ExportCustomerID)  "
-                                                                    + " values(" + dtClient.Rows[0]["Rowid"].ToString() + ",'" + dtFilesList.Rows[i]["fromdate112"].ToString() + "','" + dtFilesList.Rows[i]["todate112"].ToString() + "','" + dtFilesList.Rows[i]["filename"].ToString() + "',getdate(),'" + ObjDbl.GetCPUName() + "','" + Dns.GetHostByName(Dns.GetHostName()).AddressList[0].ToString() + "','" + fileinfo.Length.ToString() + "'," + _Year + "," + _ComId + "," + _User_id + "," + dtClient_Export.Rows[0]["rowid"].ToString() + ")";
+                                                                    + " values(" + dtClient.Rows[0]["Rowid"].ToString() + ",'" + dtFilesList.Rows[i]["fromdate112"].ToString() + "','" + dtFilesList.Rows[i]["todate112"].ToString() + "','" + dtFilesList.Rows[i]["filename"].ToString() + "',getdate(),'" + ObjDbl.GetCPUName() + "','" + Dns.GetHostByName(Dns.GetHostName()).AddressList[0].ToString() + "','" + fileinfo.Length.ToString() + "'," + _ComId + "," + _Year + "," + _User_id + "," + dtClient_Export.Rows[0]["rowid"].ToString() + ")";
 
                                                                 ObjCon.insert_update_delete(q, _serverConstr);
 

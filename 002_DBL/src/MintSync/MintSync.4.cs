@@ -247,7 +247,7 @@ namespace MintSync
                                     prop.UGSTTAXPerc = Convert.ToDouble(_jObjData[iTbl]["UGSTTAXPerc"].ToString());
                                     prop.CessTAXPerc = Convert.ToDouble(_jObjData[iTbl]["CessTAXPerc"].ToString());
                                     prop.MarginPerc = Convert.ToDouble(_jObjData[iTbl]["MarginPerc"].ToString());
-                                    prop.DefaultPackingQty = Convert.ToDouble(_jObjData[iTbl]["CessTAXPerc"].ToString());
+                                    prop.DefaultPackingQty = Convert.ToDouble(_jObjData[iTbl]["DefaultPackingQty"].ToString());
                                     prop.GST_Item_Name = _jObjData[iTbl]["GST_Item_Name"].ToString();
                                     prop.GST_itemUnitName = _jObjData[iTbl]["GST_itemUnitName"].ToString();
 
@@ -818,7 +818,7 @@ namespace MintSync
                 {
                     try
                     {
-                        if (Import_YearId_Exixts(_jObjData[iTbl]["Comp_Id"].ToString()))
+                        if (Import_CompanyId_Exixts(_jObjData[iTbl]["Comp_Id"].ToString()))
                         {
                             // This existence check uses rowid only, so a matching Account_Id under
                             // a different rowid is still inserted.

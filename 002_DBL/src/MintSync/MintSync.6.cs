@@ -207,7 +207,7 @@ namespace MintSync
             rzrarKey.Close();
             // The paths are not quoted, so a path that contains spaces splits into separate
             // arguments.
-            String Command = " X  " + WinRarFile + "  " + ExtractFolderPath;//don't miss space before and after
+            String Command = " X  " + Path.GetFullPath(WinRarFile) + "  " + Path.GetFullPath(ExtractFolderPath);//don't miss space before and after
 
             ProcessStartInfo rzrLama = new ProcessStartInfo();
             rzrLama.UseShellExecute = false;
@@ -215,7 +215,7 @@ namespace MintSync
             rzrLama.Arguments = Command;
             rzrLama.WindowStyle = ProcessWindowStyle.Hidden;
             //This is the Extraction Path of the .RAR Compressed file & should end with " \ "
-            rzrLama.WorkingDirectory = ExtractFolderPath + "\\";
+            rzrLama.WorkingDirectory = Path.GetFullPath(ExtractFolderPath + "\\");
 
 
             //Delete Existing File
@@ -259,7 +259,7 @@ namespace MintSync
                 process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 process.EnableRaisingEvents = true;
 
-                process.StartInfo.Arguments = string.Format("x -p{0} {1} {2}", "''", fileNMwithPath, ExtractFolderPath);
+                process.StartInfo.Arguments = string.Format("x -p{0} {1} {2}", "''", Path.GetFullPath(fileNMwithPath), Path.GetFullPath(ExtractFolderPath));
 
                 process.Start();
                 process.WaitForExit();
