@@ -2,11 +2,12 @@
 # Starts what the tests and the examples run on, each on a free port of 127.0.0.1 with fresh data
 # under $RUN_DIR, and exports where they are. Source it, then start_standins; stop_standins ends
 # them.
-#   SQL Server stand-in (SQL_PORT): databases Online (002_DBL/sql/online.sql and the sample rows of
-#     tests/data/mintsync/online.sql) and those of SQL_INIT ("--init Db=script.sql ...").
+#   SQL Server stand-in (SQL_PORT): database Online (002_DBL/sql/online.sql, 004_SolreLia/sql/online.sql
+#     and the sample rows of tests/data/*/online.sql: ONLINE_ROWS, CLOUD_ROWS) and those of SQL_INIT
+#     ("--init Db=script.sql ...").
 #   web stand-in (WEB_PORT, WEB_ROOT), reached through http_proxy: the encrypted settings files
 #     that name the Online database, and the internet check page.
-#   vsftpd (FTP_PORT, FTP_ROOT): one user per FTPDetailMaster row of the Online database.
+#   vsftpd (FTP_PORT, FTP_ROOT): one user per FTPDetailMaster and CloudBackupFTPDetail row of Online.
 #   WinRAR stand-in: registered in Mono's registry (HKCR\WinRAR\Shell\Open\Command).
 free_port() { python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1",0)); print(s.getsockname()[1])'; }
 wait_port() { for _ in $(seq 1 100); do (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "no server on port $1" >&2; return 1; }
@@ -28,9 +29,11 @@ start_standins() {
   export WEB_ROOT="$RUN_DIR/web" FTP_ROOT="$RUN_DIR/ftp"
 
   sed "s/@FTPHOST@/127.0.0.1:$FTP_PORT/g" "$ROOT/tests/data/mintsync/online.sql" > "$RUN_DIR/online_rows.sql"
-  export ONLINE_ROWS="$RUN_DIR/online_rows.sql"
+  sed "s/@FTPHOST@/127.0.0.1:$FTP_PORT/g" "$ROOT/tests/data/solrelia/online.sql" > "$RUN_DIR/cloud_rows.sql"
+  export ONLINE_ROWS="$RUN_DIR/online_rows.sql" CLOUD_ROWS="$RUN_DIR/cloud_rows.sql"
   dotnet "$ROOT/stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll" --port "$SQL_PORT" --data "$RUN_DIR/sql" \
-    --init "Online=$ROOT/002_DBL/sql/online.sql" --init "Online=$ONLINE_ROWS" ${SQL_INIT:-} > "$RUN_DIR/sql.log" 2>&1 &
+    --init "Online=$ROOT/002_DBL/sql/online.sql" --init "Online=$ROOT/004_SolreLia/sql/online.sql" \
+    --init "Online=$ONLINE_ROWS" --init "Online=$CLOUD_ROWS" ${SQL_INIT:-} > "$RUN_DIR/sql.log" 2>&1 &
   STANDIN_PIDS+=($!)
 
   mkdir -p "$WEB_ROOT/config.example/sync" "$WEB_ROOT/config.example/BlendSync" "$WEB_ROOT/google.com"
@@ -44,7 +47,7 @@ start_standins() {
 
   wait_port "$SQL_PORT"
   mkdir -p "$FTP_ROOT"
-  sqlite3 -separator ' ' "$RUN_DIR/sql/Online.db" "SELECT FTPUserName, FTPPwd FROM FTPDetailMaster" | while read -r user pwd; do
+  sqlite3 -separator ' ' "$RUN_DIR/sql/Online.db" "SELECT FTPUserName, FTPPwd FROM FTPDetailMaster UNION SELECT FTPUserName, FTPPwd FROM CloudBackupFTPDetail" | while read -r user pwd; do
     printf '%s\n%s\n' "$user" "$pwd"; mkdir -p "$FTP_ROOT/$user"
   done | db_load -T -t hash "$RUN_DIR/ftpusers.db"
   chown -R ftp:ftp "$FTP_ROOT"

@@ -8,4 +8,5 @@ dotnet build All.sln
 source scripts/standins.sh
 start_standins
 trap stop_standins EXIT
-xvfb-run -a dotnet test All.sln --no-build
+# One test assembly at a time: they share the stand-ins (the web stand-in serves one settings file).
+xvfb-run -a dotnet test All.sln --no-build -m:1

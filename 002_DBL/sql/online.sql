@@ -1,6 +1,7 @@
 -- Online (server) database that MintSync reaches through the connection string in the
 -- downloaded settings: customers, their FTP space, who may import whose files, and the log of
--- exported and imported files. T-SQL, run as one batch.
+-- exported and imported files. SolreLia's cloud backup tables are in 004_SolreLia/sql/online.sql
+-- (same database). T-SQL, run as one batch.
 CREATE TABLE CustomerMaster (
   RowId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
   ClientCode varchar(50) NOT NULL,
@@ -11,7 +12,10 @@ CREATE TABLE FTPDetailMaster (
   CustomerID int NOT NULL,
   FTPHost varchar(250) NULL,
   FTPUserName varchar(100) NULL,
-  FTPPwd varchar(100) NULL
+  FTPPwd varchar(100) NULL,
+  FTPFolderName varchar(100) NULL,
+  AllocatedSize float NULL DEFAULT (0),
+  SizeUsedInMB float NULL DEFAULT (0)
 );
 CREATE TABLE ImportCustomerListMaster (
   RowId int IDENTITY(1,1) NOT NULL PRIMARY KEY,
