@@ -316,7 +316,7 @@ namespace SolnoMex
                             if (dt.Rows.Count > 0)
                             {
                                 string _Subject = "Plase verify this customer:" + dt.Rows[0]["cid"].ToString() + "/" + dt.Rows[0]["CompanyNam"].ToString() + "/" + dt.Rows[0]["ProjectId"].ToString();
-                                licensing.MellelinSendMail(_Subject, PR_Con);
+                                licensing.YewlicSendMail(_Subject, PR_Con);
                             }
                         }
                         catch { }
@@ -360,7 +360,7 @@ namespace SolnoMex
                                 {
                                     string _Subject = "This customer is change password:" + dt.Rows[0]["cid"].ToString() + "/" + dt.Rows[0]["CompanyNam"].ToString() + "/" + dt.Rows[0]["ProjectId"].ToString();
 
-                                    licensing.MellelinSendMail(_Subject, PR_Con);
+                                    licensing.YewlicSendMail(_Subject, PR_Con);
                                 }
                             }
                             catch { }

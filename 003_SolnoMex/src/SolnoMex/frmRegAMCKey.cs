@@ -225,8 +225,8 @@ namespace SolnoMex
                         {
                             pLicense._Msg_Accessdenied();
                         }
-                        DBL.RepTempTradingPnlBSTransProperty entity = new DBL.RepTempTradingPnlBSTransProperty();
-                        DBL.DBL dbl = new DBL.DBL();
+                        global::DBL.RepTempTradingPnlBSTransProperty entity = new global::DBL.RepTempTradingPnlBSTransProperty();
+                        global::DBL.DBL dbl = new global::DBL.DBL();
                         entity.RowID = new double?(ProductLicense.ClientDBProjectRowID);
                         entity.BST_abid = CryptorEngine.Encrypt(txtserno.Text.Trim(), true);
                         entity.BST_apid = CryptorEngine.Encrypt(txtmacDT.Text.Trim(), true);

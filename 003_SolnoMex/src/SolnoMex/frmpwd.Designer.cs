@@ -105,7 +105,7 @@ public class frmpwd : Form
         cmdOK.TabIndex = 46;
         cmdOK.Text = "OK";
         cmdOK.UseVisualStyleBackColor = true;
-        cmdOK.Click += cmdCancel_Click;
+        cmdOK.Click += cmdOK_Click;
         cmdCancel.BackgroundImageLayout = ImageLayout.Center;
         cmdCancel.Location = new Point(61, 44);
         cmdCancel.Name = "cmdCancel";
@@ -113,7 +113,7 @@ public class frmpwd : Form
         cmdCancel.TabIndex = 45;
         cmdCancel.Text = "Cancel";
         cmdCancel.UseVisualStyleBackColor = true;
-        cmdCancel.Click += cmdOK_Click;
+        cmdCancel.Click += cmdCancel_Click;
         base.AutoScaleDimensions = new SizeF(7f, 13f);
         base.AutoScaleMode = AutoScaleMode.Font;
         BackColor = SystemColors.Control;
