@@ -7,7 +7,6 @@ namespace SolnoMex
 	/// </summary>
 	public class FrmAMCAlert : Form
 	{
-
 		public FrmAMCAlert()
 		{
 			Text = "AMC Alert";

@@ -7,7 +7,6 @@ namespace SolnoMex
 	/// </summary>
 	public class FrmInvalidClientMsgBox : Form
 	{
-
 		public FrmInvalidClientMsgBox()
 		{
 			Text = "Invalid Client";

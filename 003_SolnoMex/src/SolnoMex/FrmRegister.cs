@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace SolnoMex
 {
 	/// <summary>
-	/// The licensing dialog "Register", as ProductLicense opens it.
+	/// The licensing dialog "Register", as frmProductKey opens it with the matching serial keys.
 	/// </summary>
 	public class FrmRegister : Form
 	{

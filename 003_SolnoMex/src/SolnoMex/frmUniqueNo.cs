@@ -7,7 +7,6 @@ namespace SolnoMex
 	/// </summary>
 	public class frmUniqueNo : Form
 	{
-
 		public frmUniqueNo()
 		{
 			Text = "Unique No";
