@@ -1031,6 +1031,8 @@ namespace DatabaseChecker
 			strError="";
 			dtModify.Clear();
 			iError=0;
+			GlobalClass.strError="";
+			pbMethods.Value=0;
 			lblMessage.Show();
 			lblMessage.Text="Please Wait Till The Database Is Being Updated ...";
 			pbMethods.Show();

@@ -17,7 +17,8 @@ interface IServerInfo
     bool IsDatabase(string name);
     /// <summary>Declared column types of a table, in column order; identity columns flagged.</summary>
     List<(string Name, string Type, bool Identity)> Columns(string schema, string table);
-    List<Node> Catalog(string schema, string view);
+    /// <summary>A catalog view (sys.x or INFORMATION_SCHEMA.x) of a database, as a SELECT.</summary>
+    List<Node> Catalog(string schema, string catalogSchema, string view);
     string ServerName { get; }
 }
 
@@ -271,13 +272,13 @@ sealed class Translator
         string P(int k) => parts[k]?.T.Text ?? "";
         if (parts.Count >= 3 && IsCatalogSchema(P(1)))
         {
-            outList.Add(new Node(info.Catalog(Db(P(0)), P(2))));
+            outList.Add(new Node(info.Catalog(Db(P(0)), P(1), P(2))));
             AddRest(parts, 3, outList);
             return i;
         }
         if (parts.Count >= 2 && IsCatalogSchema(P(0)) && !info.IsDatabase(P(0)))
         {
-            outList.Add(new Node(info.Catalog("main", P(1))));
+            outList.Add(new Node(info.Catalog("main", P(0), P(1))));
             AddRest(parts, 2, outList);
             return i;
         }

@@ -41,7 +41,8 @@ static class Ui
     static Thread thread;
 
     /// <summary>Answers the dialogs that open, in turn: a message box with the next result of
-    /// answers, a folder browser with the folder and OK. Returns the texts the boxes showed.</summary>
+    /// answers, a folder browser with the folder and OK, any other dialog with OK. Returns the texts
+    /// the dialogs showed.</summary>
     public static List<string> Answer(Form main, string folder, params DialogResult[] answers)
     {
         var queue = new Queue<DialogResult>(answers);
@@ -61,6 +62,12 @@ static class Ui
                 {
                     shown.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f) as string)));
                     f.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.OK;
+                }
+                else
+                {
+                    // Another dialog of the program: what its text boxes show, then closed.
+                    shown.Add(f.Text + ": " + string.Join(" ", f.Controls.OfType<TextBox>().Select(t => t.Text)));
+                    f.DialogResult = DialogResult.OK;
                 }
             }
         };
