@@ -92,7 +92,10 @@ namespace DBL.Tests
             // Deleted at A since an earlier import: the old item and the old sale go, and are logged.
             Assert.Empty(Rows(clientB, "SELECT * FROM ItemMaster WHERE RowId=50").Rows);
             Assert.Empty(Rows(clientB, "SELECT * FROM SalesMaster WHERE transfer_rowid=99").Rows);
-            Assert.Equal(2, Rows(clientB, "SELECT * FROM MintSyncDeletedRecordList").Rows.Count);
+            // The log names the deleted rows: the sender's ids and the local ones.
+            DataTable deleted = Rows(clientB, "SELECT TableName, Value, DeletedOrgRowId FROM MintSyncDeletedRecordList ORDER BY TableName");
+            Assert.Equal(new object[] { "itemmaster", "50", "50" }, deleted.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "salesmaster", "99", "1" }, deleted.Rows[1].ItemArray);
 
             Assert.Equal(new object[] { 1, 2, "CLIENTA" }, Rows(clientB, "SELECT Comp_id, Year_id, ExportClientCode FROM MintSyncImportFileMaster").Rows[0].ItemArray);
             Assert.Equal(1, StandIn.Scalar(online, "SELECT count(*) FROM ImportFileMaster WHERE CustomerID=2 AND ExportCustomerID=1"));

@@ -114,7 +114,7 @@ namespace MintSync
                     string _del_rowidList = ToSqlInList(_del_rowids);
 
                     if (_DeletedORG_RowIdName.Trim() != "")
-                        _ColumnName = Inner_colum.Replace(_Inner_fldNM, _DeletedORG_RowIdName).Replace(_Inner_tblnm, _del_tablename);
+                        _ColumnName = Inner_colum.Replace("convert(varchar(max)," + _Inner_fldNM + ")", "convert(varchar(max)," + _DeletedORG_RowIdName + ")").Replace(_Inner_fldNM, _del_fieldname).Replace(_Inner_tblnm, _del_tablename);
                     else
                         _ColumnName = " ,'' as deletedorgrowid ";
 
