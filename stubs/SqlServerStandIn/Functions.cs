@@ -167,7 +167,6 @@ static class Functions
     public static void Register(SqliteConnection c)
     {
         c.CreateFunction("tsql_getdate", () => DateTime.Now.ToString(DateFormat, Inv), false);
-        c.CreateFunction("tsql_newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
         c.CreateFunction("tsql_dt", (object v) => (object)Dt(v));
         c.CreateFunction("tsql_bit", (object v) => Bit(v));
         c.CreateFunction("tsql_num", (object v) => Num(v));
@@ -178,7 +177,6 @@ static class Functions
             "month" => D(v).ToString("MMMM", Inv),
             _ => DatePart(p, D(v)).ToString(Inv),
         });
-        c.CreateFunction("tsql_datepart", (string p, object v) => v is null or DBNull ? (object)null : DatePart(p, D(v)));
         c.CreateFunction("tsql_dateadd", (string p, long n, object v) => v is null or DBNull ? null : (Part(p) switch
         {
             "year" => D(v).AddYears((int)n),
@@ -189,22 +187,7 @@ static class Functions
             "week" => D(v).AddDays(7 * n),
             _ => D(v).AddDays(n),
         }).ToString(DateFormat, Inv));
-        c.CreateFunction("tsql_datediff", (string p, object a, object b) =>
-        {
-            if (a is null or DBNull || b is null or DBNull) return (object)null;
-            DateTime x = D(a), y = D(b);
-            return Part(p) switch
-            {
-                "year" => (long)(y.Year - x.Year),
-                "month" => (y.Year - x.Year) * 12L + y.Month - x.Month,
-                "hour" => (long)(new DateTime(y.Year, y.Month, y.Day, y.Hour, 0, 0) - new DateTime(x.Year, x.Month, x.Day, x.Hour, 0, 0)).TotalHours,
-                "minute" => (long)(y.AddSeconds(-y.Second) - x.AddSeconds(-x.Second)).TotalMinutes,
-                "second" => (long)(y - x).TotalSeconds,
-                _ => (long)(y.Date - x.Date).TotalDays,
-            };
-        });
         c.CreateFunction("tsql_len", (object v) => v is null or DBNull ? (object)null : (long)Text(v).TrimEnd(' ').Length);
-        c.CreateFunction("tsql_right", (object v, long n) => v is null or DBNull ? null : Text(v).Length <= n ? Text(v) : Text(v)[^(int)n..]);
         c.CreateFunction("tsql_stuff", (object v, long start, long len, object repl) =>
         {
             string s = Text(v);

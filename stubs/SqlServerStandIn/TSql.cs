@@ -117,7 +117,7 @@ static class TSql
     }
 
     static readonly HashSet<string> StatementStarts = new(StringComparer.OrdinalIgnoreCase)
-    { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "SET", "USE", "DECLARE", "EXEC", "EXECUTE", "TRUNCATE", "IF", "PRINT", "GRANT" };
+    { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "SET", "USE", "DECLARE", "EXEC", "EXECUTE", "IF", "PRINT", "GRANT" };
     static readonly HashSet<string> ModuleKinds = new(StringComparer.OrdinalIgnoreCase) { "VIEW", "PROC", "PROCEDURE", "TRIGGER", "FUNCTION" };
 
     /// <summary>

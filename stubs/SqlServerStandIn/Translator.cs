@@ -29,7 +29,7 @@ sealed class Translator
 
     static readonly HashSet<string> CharTypes = new(StringComparer.OrdinalIgnoreCase) { "char", "varchar", "nchar", "nvarchar", "text", "ntext", "sysname" };
     static readonly HashSet<string> StringFuncs = new(StringComparer.OrdinalIgnoreCase)
-    { "LTRIM", "RTRIM", "SUBSTRING", "UPPER", "LOWER", "REPLACE", "LEFT", "RIGHT", "DATENAME", "STUFF", "CHAR", "NCHAR", "SPACE", "REPLICATE", "QUOTENAME", "STR" };
+    { "LTRIM", "RTRIM", "SUBSTRING", "UPPER", "LOWER", "REPLACE", "DATENAME", "STUFF" };
     static readonly HashSet<string> ClauseWords = new(StringComparer.OrdinalIgnoreCase)
     { "FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION", "EXCEPT", "INTERSECT", "FOR", "HAVING" };
 
@@ -59,8 +59,6 @@ sealed class Translator
                 return new RunSql(Update(nodes), false);
             case "DELETE":
                 return new RunSql(TSql.Emit(Expr(nodes)), false);
-            case "TRUNCATE":
-                return new RunSql("DELETE FROM " + TSql.Emit(Expr(nodes.Skip(2).ToList())), false);
             case "CREATE":
                 return Create(nodes, text);
             case "ALTER":
@@ -225,19 +223,12 @@ sealed class Translator
                 string v = t.Text.ToUpperInvariant();
                 if (v == "@@IDENTITY") outList.Add(Node.Raw("last_insert_rowid()"));
                 else if (v == "@@SERVERNAME") outList.Add(Node.Str(info.ServerName));
-                else if (v == "@@VERSION") outList.Add(Node.Str("Microsoft SQL Server stand-in (SQLite)"));
-                else if (v == "@@ROWCOUNT") outList.Add(Node.Raw("changes()"));
                 else outList.Add(n);
                 continue;
             }
             if (t.Kind == K.Op && t.Text == "+" && (Stringy(nodes, i - 1, -1) || Stringy(nodes, i + 1, +1)))
             {
                 outList.Add(Node.Raw("||"));
-                continue;
-            }
-            if (t.Is("WITH") && i + 1 < nodes.Count && nodes[i + 1].IsGroup && nodes[i + 1].Kids.Exists(k => k.Is("NOLOCK")))
-            {
-                i++;
                 continue;
             }
             outList.Add(n);
@@ -355,7 +346,6 @@ sealed class Translator
         switch (name.ToUpperInvariant())
         {
             case "GETDATE":
-            case "SYSDATETIME":
                 return Call("tsql_getdate");
             case "ISNULL":
                 return Call("ifnull", parts.Select(E).ToArray());
@@ -367,29 +357,15 @@ sealed class Translator
                 return Call("tsql_convert", Lit(args.Skip(a + 1).ToList()), E(args.Take(a).ToList()));
             }
             case "DATENAME":
-            case "DATEPART":
-                return Call("tsql_" + name.ToLowerInvariant(), Lit(parts[0]), E(parts[1]));
-            case "YEAR":
-            case "MONTH":
-            case "DAY":
-                return Call("tsql_datepart", new List<Node> { Node.Str(name) }, E(parts[0]));
+                return Call("tsql_datename", Lit(parts[0]), E(parts[1]));
             case "DATEADD":
-            case "DATEDIFF":
-                return Call("tsql_" + name.ToLowerInvariant(), Lit(parts[0]), E(parts[1]), E(parts[2]));
+                return Call("tsql_dateadd", Lit(parts[0]), E(parts[1]), E(parts[2]));
             case "LEN":
                 return Call("tsql_len", E(parts[0]));
-            case "CHARINDEX":
-                return Call("instr", E(parts[1]), E(parts[0]));
             case "STUFF":
                 return Call("tsql_stuff", parts.Select(E).ToArray());
-            case "LEFT":
-                return Call("substr", E(parts[0]), new List<Node> { Node.Raw("1") }, E(parts[1]));
-            case "RIGHT":
-                return Call("tsql_right", E(parts[0]), E(parts[1]));
             case "SCOPE_IDENTITY":
                 return Call("last_insert_rowid");
-            case "NEWID":
-                return Call("tsql_newid");
         }
         return new List<Node> { Node.Raw(name), new Node(args.Count > 0 && args[0].Is("SELECT") ? Select(args, false) : E(args)) };
     }
