@@ -236,16 +236,13 @@ sealed class Translator
         return outList;
     }
 
-    static bool IsKeywordBeforeGroup(string word) =>
-        word.Equals("IN", StringComparison.OrdinalIgnoreCase) || word.Equals("EXISTS", StringComparison.OrdinalIgnoreCase) || word.Equals("AS", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("VALUES", StringComparison.OrdinalIgnoreCase) || word.Equals("FROM", StringComparison.OrdinalIgnoreCase) || word.Equals("JOIN", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("ON", StringComparison.OrdinalIgnoreCase) || word.Equals("AND", StringComparison.OrdinalIgnoreCase) || word.Equals("OR", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("NOT", StringComparison.OrdinalIgnoreCase) || word.Equals("WHERE", StringComparison.OrdinalIgnoreCase) || word.Equals("SELECT", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("INTO", StringComparison.OrdinalIgnoreCase) || word.Equals("THEN", StringComparison.OrdinalIgnoreCase) || word.Equals("ELSE", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("WHEN", StringComparison.OrdinalIgnoreCase) || word.Equals("BY", StringComparison.OrdinalIgnoreCase) || word.Equals("SET", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("UNION", StringComparison.OrdinalIgnoreCase) || word.Equals("EXCEPT", StringComparison.OrdinalIgnoreCase) || word.Equals("INTERSECT", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("ALL", StringComparison.OrdinalIgnoreCase) || word.Equals("DISTINCT", StringComparison.OrdinalIgnoreCase) || word.Equals("TOP", StringComparison.OrdinalIgnoreCase)
-        || word.Equals("PATH", StringComparison.OrdinalIgnoreCase) || word.Equals("OVER", StringComparison.OrdinalIgnoreCase) || word.Equals("IS", StringComparison.OrdinalIgnoreCase);
+    static readonly HashSet<string> KeywordsBeforeGroup = new(StringComparer.OrdinalIgnoreCase)
+    {
+        "IN", "EXISTS", "AS", "VALUES", "FROM", "JOIN", "ON", "AND", "OR", "NOT", "WHERE", "SELECT", "INTO", "THEN", "ELSE", "WHEN", "BY", "SET",
+        "UNION", "EXCEPT", "INTERSECT", "ALL", "DISTINCT", "TOP", "PATH", "OVER", "IS",
+    };
+
+    static bool IsKeywordBeforeGroup(string word) => KeywordsBeforeGroup.Contains(word);
 
     /// <summary>A dotted name: dbo. prefixes go, Db.dbo.T and Db..T name another database, and
     /// Db.sys.x / Db.INFORMATION_SCHEMA.x read that database's catalog.</summary>

@@ -62,14 +62,7 @@ namespace SolnoMex
 
 		private string Find(string key)
 		{
-			if (!File.Exists(_Path)) return "";
-			bool inSection = false;
-			foreach (string line in File.ReadAllLines(_Path))
-			{
-				if (line.Trim().StartsWith("[")) inSection = IsSection(line);
-				else if (inSection && IsKey(line, key)) return line.Substring(line.IndexOf('=') + 1).Trim();
-			}
-			return "";
+			return new EPDP.APPCLASS.IniFile(_Path).ReadSetting(ProductLicense.ProjectName, key, 0, "");
 		}
 
 		private static bool IsSection(string line)
