@@ -559,7 +559,7 @@ namespace SolreLia
 													double FileSizeByManage = Conversion.Val((FileSizeInMb - availablesize).ToString("f2"));
 													if (FileSizeByManage > 0.0)
 													{
-														double iCounter = DeleteFile_Manage(FTPUserName, FTPPwd, FTPHost, FileSizeByManage, filenamewithnewdate);
+														double iCounter = DeleteFile_Manage(FTPUserName, FTPPwd, FTPHost + "/" + FTPFolderName, FileSizeByManage, filenamewithnewdate);
 														if (iCounter > 0.0)
 														{
 															System.Data.DataTable dt2 = Objda.getdata("SELECT * FROM ViewCustomerFTPWithSize WHERE CustomerID=" + _CustomerID);
@@ -1134,9 +1134,9 @@ namespace SolreLia
 			{
 				FtpWebRequest ftp2 = (FtpWebRequest)WebRequest.Create("ftp://" + directorypath + "/");
 				ftp2.Credentials = new NetworkCredential(username, password);
-				// A directory is treated as existing when MDTM on it succeeds. Any WebException
+				// A directory is treated as existing when listing it succeeds. Any WebException
 				// counts as not existing.
-				ftp2.Method = "MDTM";
+				ftp2.Method = WebRequestMethods.Ftp.ListDirectory;
 				FtpWebResponse response1 = (FtpWebResponse)ftp2.GetResponse();
 				chk = true;
 			}

@@ -27,9 +27,9 @@ namespace SolreLia.Tests
         }
 
         /// <summary>The day's backup where the upload looks for it: &lt;cwd&gt;\ShopDB\&lt;Weekday&gt;\&lt;Weekday&gt;.zip.</summary>
-        private string Backup(int bytes)
+        private string Backup(int bytes, string appDBName = "ShopDB")
         {
-            string dir = Path.Combine(work, "ShopDB", weekday), zip = Path.Combine(dir, weekday + ".zip");
+            string dir = Path.Combine(work, appDBName, weekday), zip = Path.Combine(dir, weekday + ".zip");
             Directory.CreateDirectory(dir);
             var data = new byte[bytes];
             new Random(1).NextBytes(data);
@@ -210,6 +210,28 @@ namespace SolreLia.Tests
 
             Assert.Equal(0, Start("Shop yes auto no ShopDB CLIENTD"));
             Assert.Equal(0, StandIn.Scalar(online, "SELECT count(*) FROM CloudDBFileUploadMaster WHERE CustomerID=4"));
+        }
+
+        [Fact]
+        public void Auto_mode_removes_the_oldest_backup_when_the_space_is_short_then_uploads()
+        {
+            StandIn.Run(online, "INSERT INTO CustomerMaster(ClientCode, CustomerName) VALUES('MART7', 'Mart 7');"
+                + "INSERT INTO FTPDetailMaster(CustomerID, FTPFolderName, AllocatedSize, SizeUsedInMB) VALUES(5, 'Mart7', 1, 0.6);"
+                + "INSERT INTO CustomerSubscription(CustomerID, Subscription_Name, SubStatus, Start_Date, End_Date, IsBlock) VALUES(5, 'Mart Cloud', 'Active', '2026-01-01', '2099-12-31', 0);"
+                + "INSERT INTO CloudDBFileUploadMaster(FileName, FileSizeInMB, UploadDateTime, CustomerID, FTPID) VALUES('Saturday_20261212.zip', 0.6, '2026-12-12 21:00', 5, 5)");
+            string martFolder = Path.Combine(StandIn.Env("FTP_ROOT"), "cloudbackup", "Mart7");
+            if (Directory.Exists(martFolder)) Directory.Delete(martFolder, true);
+            Directory.CreateDirectory(martFolder);
+            File.WriteAllBytes(Path.Combine(martFolder, "Saturday_20261212.zip"), new byte[629146]);
+            Process.Start("chown", "-R ftp:ftp " + martFolder).WaitForExit();
+            Backup(524288, "MartDB");
+
+            Assert.Equal(0, Start("Mart yes auto no MartDB MART7"));
+            Assert.Equal(new[] { weekday + "_" + today + ".zip" }, Array.ConvertAll(Directory.GetFiles(martFolder), Path.GetFileName));
+            Assert.Equal("Auto", StandIn.Scalar(online, "SELECT DeleteRemarks FROM CloudDBFileUploadMaster_Deleted WHERE FileName='Saturday_20261212.zip' AND CustomerID=5"));
+            Assert.Equal(weekday + "_" + today + ".zip", StandIn.Scalar(online, "SELECT FileName FROM CloudDBFileUploadMaster WHERE CustomerID=5 AND FileSizeInMB=0.5"));
+            Assert.Equal(1, StandIn.Scalar(online, "SELECT count(*) FROM CloudDBFileUploadMaster WHERE CustomerID=5"));
+            Assert.Equal(0.5, StandIn.Scalar(online, "SELECT SizeUsedInMB FROM FTPDetailMaster WHERE CustomerID=5"));
         }
     }
 }
