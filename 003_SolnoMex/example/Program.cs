@@ -15,11 +15,13 @@ static class Program
     {
         if (args.Length == 2 && args[0] == "pwd")
         {
-            var prompt = new frmpwd();
-            prompt._OurPwd = args[1];
-            prompt.ShowDialog();
-            Console.WriteLine("Password matched: " + prompt._match);
-            return prompt._match ? 0 : 1;
+            using (var prompt = new frmpwd())
+            {
+                prompt._OurPwd = args[1];
+                prompt.ShowDialog();
+                Console.WriteLine("Password matched: " + prompt._match);
+                return prompt._match ? 0 : 1;
+            }
         }
         string project = args.Length > 0 ? args[0] : "";
         Console.WriteLine("Licence check for \"" + project + "\"...");
