@@ -26,7 +26,7 @@ namespace SolreLia.Tests
                 foreach (string f in Directory.GetFiles(ftpFolder)) File.Delete(f);
         }
 
-        /// <summary>The day's backup where the upload looks for it: &lt;cwd&gt;\ShopDB\&lt;Weekday&gt;\&lt;Weekday&gt;.zip.</summary>
+        /// <summary>The day's backup where the upload looks for it: &lt;cwd&gt;\&lt;AppDBName&gt;\&lt;Weekday&gt;\&lt;Weekday&gt;.zip.</summary>
         private string Backup(int bytes, string appDBName = "ShopDB")
         {
             string dir = Path.Combine(work, appDBName, weekday), zip = Path.Combine(dir, weekday + ".zip");
