@@ -220,7 +220,6 @@ namespace SolreLia.Tests
                 + "INSERT INTO CustomerSubscription(CustomerID, Subscription_Name, SubStatus, Start_Date, End_Date, IsBlock) VALUES(5, 'Mart Cloud', 'Active', '2026-01-01', '2099-12-31', 0);"
                 + "INSERT INTO CloudDBFileUploadMaster(FileName, FileSizeInMB, UploadDateTime, CustomerID, FTPID) VALUES('Saturday_20261212.zip', 0.6, '2026-12-12 21:00', 5, 5)");
             string martFolder = Path.Combine(StandIn.Env("FTP_ROOT"), "cloudbackup", "Mart7");
-            if (Directory.Exists(martFolder)) Directory.Delete(martFolder, true);
             Directory.CreateDirectory(martFolder);
             File.WriteAllBytes(Path.Combine(martFolder, "Saturday_20261212.zip"), new byte[629146]);
             Process.Start("chown", "-R ftp:ftp " + martFolder).WaitForExit();
