@@ -444,21 +444,20 @@ namespace DatabaseChecker
 
 									int iRunAlter=0;
 
-									// Only varchar, nvarchar and numeric get a size or precision
-									// in the generated type. Every other type, char and decimal
-									// included, is written without one. The column is always
-									// re-declared as Null, whatever the source's nullability.
-									if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="nvarchar" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="varchar")
-										strAlter="Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Alter Column "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()+") Null";
-									else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric")
+									// The char types get their length (max for -1), numeric and
+									// decimal their precision and scale; every other type is
+									// written without one. The column is always re-declared as
+									// Null, whatever the source's nullability.
+									if(dtMdTable.Rows[j]["DATA_TYPE"].ToString().EndsWith("char"))
+										strAlter="Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Alter Column "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString().Replace("-1","max")+") Null";
+									else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="decimal")
 										strAlter="Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Alter Column "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+","+dtMdTable.Rows[j]["NUMERIC_Scale"].ToString()+") Null";
 									else
 										strAlter="Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Alter Column "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+" Null";
 									
 									// SQL Server will not alter a column while a default
-									// constraint depends on it, so the default is dropped first.
-									// Errors are ignored because a later step can drop the same
-									// constraint again.
+									// constraint depends on it, so the default is dropped first
+									// and put back after the alter. Errors of the drop are ignored.
 									try
 									{
 										if(dtToTable.Rows[0]["Default_Name"].ToString() != "")
@@ -468,6 +467,8 @@ namespace DatabaseChecker
 									{}
 									
 									iRunAlter=objGlobalClass.ExecuteNonQuery(strAlter);
+									if(dtToTable.Rows[0]["Default_Name"].ToString() != "")
+										objGlobalClass.ExecuteNonQuery("Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add Constraint " + dtToTable.Rows[0]["Default_Name"].ToString() +" Default "+dtToTable.Rows[0]["COLUMN_DEFAULT"].ToString() +" for "+dtToTable.Rows[0]["Col_Name"].ToString()+"");
 									dtModify.Rows.Add(new object[]{"Table",dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName,dtMdTable.Rows[j]["Col_Name"].ToString(),"Modified"});
 								}
 
@@ -489,9 +490,9 @@ namespace DatabaseChecker
 										}
 										catch
 										{}
-										// strAlter repeats the drop just done in the try above.
-										// The new default is added only if this call returns 1.
-										iRunAlter=objGlobalClass.ExecuteNonQuery(strAlter);
+										// The drop is done in the try above; the source's default,
+										// if it has one, is added next.
+										iRunAlter=dtMdTable.Rows[j]["Default_Name"].ToString() != "" ? 1 : 0;
 
 										dtModify.Rows.Add(new object[]{"Table",dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName,dtMdTable.Rows[j]["Col_Name"].ToString(),"Modified"});
 									}
@@ -541,7 +542,11 @@ namespace DatabaseChecker
 										}
 										catch
 										{}
-										iRunAlter=objGlobalClass.ExecuteNonQuery(strAlter);
+										// A DDL statement answers -1 and a failing one throws, so
+										// the key is gone here; the source's primary key or unique
+										// constraint, if it has one, is added next.
+										objGlobalClass.ExecuteNonQuery(strAlter);
+										iRunAlter=(dtMdTable.Rows[j]["Primary_Key"].ToString()=="True" || dtMdTable.Rows[j]["Non_Clustered"].ToString()=="True") ? 1 : 0;
 
 										dtModify.Rows.Add(new object[]{"Table",dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName,dtMdTable.Rows[j]["Col_Name"].ToString(),"Modified"});
 									}
@@ -551,8 +556,8 @@ namespace DatabaseChecker
 									if(iRunAlter==1)
 									{
 										// Only primary key or unique constraints are recreated.
-										// For any other flag combination strAlter keeps the DROP
-										// text from above.
+										// For any other flag combination on a column the target
+										// has no index for, strAlter stays empty.
 										if(dtMdTable.Rows[j]["Primary_Key"].ToString()=="True" && dtMdTable.Rows[j]["Non_Clustered"].ToString()=="False")
 											strAlter="Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString()+" ("+dtToTable.Rows[0]["Col_Name"].ToString()+")";
 										else if(dtMdTable.Rows[j]["Primary_Key"].ToString()=="False" && dtMdTable.Rows[j]["Non_Clustered"].ToString()=="True")
@@ -569,6 +574,10 @@ namespace DatabaseChecker
 
 										dtModify.Rows.Add(new object[]{"Table",dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName,dtMdTable.Rows[j]["Col_Name"].ToString(),"Modified"});
 									}
+									// The default dropped with the key goes back as the source has
+									// it (under another name it was already replaced above).
+									if(dtToTable.Rows[0]["Default_Name"].ToString() != "" && dtToTable.Rows[0]["Default_Name"].ToString()==dtMdTable.Rows[j]["Default_Name"].ToString())
+										objGlobalClass.ExecuteNonQuery("Alter Table "+ strDBOld +"."+dtToTable.Rows[0]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add Constraint " + dtMdTable.Rows[j]["Default_Name"].ToString() +" Default "+dtMdTable.Rows[j]["COLUMN_DEFAULT"].ToString() +" for "+dtToTable.Rows[0]["Col_Name"].ToString()+"");
 								}
 
 								// Identity cannot be switched on or off through ALTER COLUMN, so
@@ -590,10 +599,10 @@ namespace DatabaseChecker
 
 								if(dtMdTable.Rows[j]["Primary_Key"].ToString()=="True" && dtMdTable.Rows[j]["Non_Clustered"].ToString()=="False")
 								{
-									if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="nvarchar" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="varchar")
-										strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
-									else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric")
-										strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
+									if(dtMdTable.Rows[j]["DATA_TYPE"].ToString().EndsWith("char"))
+										strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString().Replace("-1","max")+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
+									else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="decimal")
+										strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+","+dtMdTable.Rows[j]["NUMERIC_SCALE"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
 									else
 										strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add " + dtMdTable.Rows[j]["Col_Name"].ToString() +" "+ dtMdTable.Rows[j]["DATA_TYPE"].ToString() +" "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Primary Key " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
 
@@ -604,10 +613,10 @@ namespace DatabaseChecker
 								{
 									if(dtMdTable.Rows[j]["Primary_Key"].ToString()=="False" && dtMdTable.Rows[j]["Non_Clustered"].ToString()=="True")
 									{
-										if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="nvarchar" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="varchar")
-											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Unique " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
-										else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric")
-											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Unique " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
+										if(dtMdTable.Rows[j]["DATA_TYPE"].ToString().EndsWith("char"))
+											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString().Replace("-1","max")+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Unique " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
+										else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="decimal")
+											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+","+dtMdTable.Rows[j]["NUMERIC_SCALE"].ToString()+") "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Unique " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
 										else
 											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add " + dtMdTable.Rows[j]["Col_Name"].ToString() +" "+ dtMdTable.Rows[j]["DATA_TYPE"].ToString() +" "+ strNull +" Constraint " + dtMdTable.Rows[j]["Index"].ToString() +" Unique " + dtMdTable.Rows[j]["Index_Name"].ToString() +" ";
 								
@@ -620,10 +629,10 @@ namespace DatabaseChecker
 
 										// A plain column is always added as nullable, so the ADD
 										// works on a table that already has rows.
-										if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="nvarchar" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="varchar")
-											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()+") Null";
-										else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric")
-											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+") Null";
+										if(dtMdTable.Rows[j]["DATA_TYPE"].ToString().EndsWith("char"))
+											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString().Replace("-1","max")+") Null";
+										else if(dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="numeric" || dtMdTable.Rows[j]["DATA_TYPE"].ToString()=="decimal")
+											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString()+"("+dtMdTable.Rows[j]["NUMERIC_PRECISION"].ToString()+","+dtMdTable.Rows[j]["NUMERIC_SCALE"].ToString()+") Null";
 										else
 											strAlter="Alter Table "+ strDBOld +"."+dtMdTable.Rows[j]["TABLE_SCHEMA"].ToString()+"."+strTableName+" Add "+dtMdTable.Rows[j]["Col_Name"].ToString()+" "+dtMdTable.Rows[j]["DATA_TYPE"].ToString() +" Null";
 
@@ -648,8 +657,11 @@ namespace DatabaseChecker
 					pbMethods.Value=20;
 				}
 			}
-			catch
-			{}
+			catch(Exception e)
+			{
+				iError++;
+				strError=strError +" " +iError +"     Modified Columns : "+e.Message+" "+System.Environment.NewLine;
+			}
 
 		}
 
@@ -883,9 +895,9 @@ namespace DatabaseChecker
 			try
 			{
 				System.Data.DataTable dtInsertSql=new System.Data.DataTable();
-				// Each value is wrapped in quotes inside the generated text, with quotes doubled
-				// by ''' in the outer string. sysMst_nTvwWidth is cast so that NULL becomes '0'.
-				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SysMst(SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption ) values('''+ SysMst_vFormName +''','''+ SysMst_vTvwView +''','''+ SysMst_vViewName +''','''+ SysMst_vTvwField +''','''+ SysMst_vTvwValue +''','''+ SysMst_vFieldName +''','''+ SysMst_vHeadNode +''','''+Cast(isnull(sysMst_nTvwWidth,0) as Varchar(20))+''','''+ SysMst_vFormCaption +''')'  from (  SELECT SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption FROM " + strDBOriginal + ".[dbo].SysMst  Except SELECT SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption FROM " + strDBOld + ".[dbo].SysMst ) tbl ");
+				// Each text value is quoted inside the generated text with its own quotes doubled,
+				// and a NULL goes in as NULL. sysMst_nTvwWidth is cast so that NULL becomes '0'.
+				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SysMst(SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption ) values('+isnull(''''+replace(SysMst_vFormName,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vTvwView,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vViewName,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vTvwField,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vTvwValue,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vFieldName,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysMst_vHeadNode,'''','''''')+'''','NULL')+','''+Cast(isnull(sysMst_nTvwWidth,0) as Varchar(20))+''','+isnull(''''+replace(SysMst_vFormCaption,'''','''''')+'''','NULL')+')'  from (  SELECT SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption FROM " + strDBOriginal + ".[dbo].SysMst  Except SELECT SysMst_vFormName,SysMst_vTvwView,SysMst_vViewName,SysMst_vTvwField,SysMst_vTvwValue,SysMst_vFieldName,SysMst_vHeadNode,sysMst_nTvwWidth,SysMst_vFormCaption FROM " + strDBOld + ".[dbo].SysMst ) tbl ");
 				if(dtInsertSql.Rows.Count>0)
 				{
 					for(int i=0; i<dtInsertSql.Rows.Count; i++)
@@ -947,7 +959,7 @@ namespace DatabaseChecker
 				System.Data.DataTable dtInsertSql=new System.Data.DataTable();
 				// The INSERT names no columns, so it relies on ConstraintTable in the target
 				// having exactly these four columns in this order.
-				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into ConstraintTable values('''+MasterTable+''','''+PrimaryField+''','''+ForeignTable+''','''+ForeignField+''')' from  ( select MasterTable,PrimaryField,ForeignTable,ForeignField from " + strDBOriginal + ".[dbo].ConstraintTable   except  select MasterTable,PrimaryField,ForeignTable,ForeignField from " + strDBOld + ".[dbo].ConstraintTable  ) tbl ");
+				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into ConstraintTable values('+isnull(''''+replace(MasterTable,'''','''''')+'''','NULL')+','+isnull(''''+replace(PrimaryField,'''','''''')+'''','NULL')+','+isnull(''''+replace(ForeignTable,'''','''''')+'''','NULL')+','+isnull(''''+replace(ForeignField,'''','''''')+'''','NULL')+')' from  ( select MasterTable,PrimaryField,ForeignTable,ForeignField from " + strDBOriginal + ".[dbo].ConstraintTable   except  select MasterTable,PrimaryField,ForeignTable,ForeignField from " + strDBOld + ".[dbo].ConstraintTable  ) tbl ");
 				if(dtInsertSql.Rows.Count>0)
 				{
 					for(int i=0; i<dtInsertSql.Rows.Count; i++)
@@ -969,9 +981,8 @@ namespace DatabaseChecker
 			try
 			{
 				System.Data.DataTable dtInsertSql=new System.Data.DataTable();
-				// SysDelMst_nDeleteIndex goes in unquoted as a number. A NULL there makes the
-				// whole generated statement NULL.
-				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SysDelMst(SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex) values('''+SysDelMst_vFormName+''','''+SysDelMst_vTableName+''','''+SysDelMst_vFieldName+''','+cast(SysDelMst_nDeleteIndex as varchar)+')'  from   ( select SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex from " + strDBOriginal + ".[dbo].SysDelMst  except  select SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex from " + strDBOld + ".[dbo].SysDelMst ) tbl");
+				// SysDelMst_nDeleteIndex goes in unquoted as a number, a NULL as NULL.
+				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SysDelMst(SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex) values('+isnull(''''+replace(SysDelMst_vFormName,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysDelMst_vTableName,'''','''''')+'''','NULL')+','+isnull(''''+replace(SysDelMst_vFieldName,'''','''''')+'''','NULL')+','+isnull(cast(SysDelMst_nDeleteIndex as varchar),'NULL')+')'  from   ( select SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex from " + strDBOriginal + ".[dbo].SysDelMst  except  select SysDelMst_vFormName,SysDelMst_vTableName,SysDelMst_vFieldName,SysDelMst_nDeleteIndex from " + strDBOld + ".[dbo].SysDelMst ) tbl");
 				if(dtInsertSql.Rows.Count>0)
 				{
 					for(int i=0; i<dtInsertSql.Rows.Count; i++)
@@ -995,7 +1006,7 @@ namespace DatabaseChecker
 				System.Data.DataTable dtInsertSql=new System.Data.DataTable();
 				// IsActive is compared and inserted as 0 when NULL, so a NULL in one database and
 				// a 0 in the other count as equal.
-				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SecurityFormMaster(FormName,DisplayName,MenuName,IsActive,FormReportFlag,MasterModuleID) values('''+FormName+''','''+DisplayName+''','''+MenuName+''','+cast(isnull(IsActive,0) as varchar)+','+cast(FormReportFlag as varchar)+','+cast(MasterModuleID as varchar)+')'  from   (     select FormName,DisplayName,MenuName,isnull(IsActive,0) IsActive,FormReportFlag,MasterModuleID from " + strDBOriginal + ".[dbo].SecurityFormMaster       except      select FormName,DisplayName,MenuName,isnull(IsActive,0) IsActive,FormReportFlag,MasterModuleID from " + strDBOld + ".[dbo].SecurityFormMaster  ) tbl");
+				dtInsertSql=objDBL.ExecuteDataTable(" select 'Insert into SecurityFormMaster(FormName,DisplayName,MenuName,IsActive,FormReportFlag,MasterModuleID) values('+isnull(''''+replace(FormName,'''','''''')+'''','NULL')+','+isnull(''''+replace(DisplayName,'''','''''')+'''','NULL')+','+isnull(''''+replace(MenuName,'''','''''')+'''','NULL')+','+cast(isnull(IsActive,0) as varchar)+','+isnull(cast(FormReportFlag as varchar),'NULL')+','+isnull(cast(MasterModuleID as varchar),'NULL')+')'  from   (     select FormName,DisplayName,MenuName,isnull(IsActive,0) IsActive,FormReportFlag,MasterModuleID from " + strDBOriginal + ".[dbo].SecurityFormMaster       except      select FormName,DisplayName,MenuName,isnull(IsActive,0) IsActive,FormReportFlag,MasterModuleID from " + strDBOld + ".[dbo].SecurityFormMaster  ) tbl");
 				if(dtInsertSql.Rows.Count>0)
 				{
 					for(int i=0; i<dtInsertSql.Rows.Count; i++)

@@ -91,6 +91,26 @@ namespace DatabaseChecker.Tests
         }
 
         [Fact]
+        public void Compare_declares_columns_and_defaults_as_the_source_has_them_and_copies_setup_rows_as_they_are()
+        {
+            string source = StandIn.NewDb("src", Data + "setup_tables.sql", Data + "source.sql");
+            string destination = StandIn.NewDb("dst", Data + "setup_tables.sql", Data + "destination.sql");
+            StandIn.Run(source, "CREATE TABLE Note (RowId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Code char(10) NULL, Body varchar(max) NULL, Price decimal(18,3) NULL, Flag int NULL CONSTRAINT DF_Note_Flag DEFAULT ((1)), Qty numeric(18,2) NULL);"
+                + "INSERT INTO SysMst(SysMst_vFormName, SysMst_vTvwView, SysMst_vViewName, SysMst_vTvwField, SysMst_vTvwValue, SysMst_vFieldName, SysMst_vHeadNode, sysMst_nTvwWidth, SysMst_vFormCaption) VALUES('frmNote', 'NoteList', 'Note', 'Code', 'RowId', 'Code', NULL, 100, 'Customer''s notes')");
+            StandIn.Run(destination, "CREATE TABLE Note (RowId int IDENTITY(1,1) NOT NULL PRIMARY KEY, Code char(5) NULL, Body varchar(50) NULL, Price decimal(10,1) NULL, Flag int NULL CONSTRAINT DF_Note_Flag DEFAULT ((0)))");
+            Window(source, destination, (f, dialogs) =>
+            {
+                string errors = string.Join("\n", Compare(f, dialogs));
+                // The stand-in cannot alter a column or a constraint in place: the error names each statement.
+                foreach (string change in new[] { "Alter Column Code char(10) Null", "Alter Column Body varchar(max) Null", "Alter Column Price decimal(18,3) Null", "Add Constraint DF_Note_Flag Default ((1)) for Flag" })
+                    Assert.Contains("Alter Table " + destination + ".dbo.Note " + change, errors);
+                Assert.Equal(2, Convert.ToInt32(StandIn.Scalar(destination, "SELECT NUMERIC_SCALE FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='Note' AND COLUMN_NAME='Qty'")));
+                Assert.Equal("Customer's notes", StandIn.Scalar(destination, "SELECT SysMst_vFormCaption FROM SysMst WHERE SysMst_vFormName='frmNote' AND SysMst_vHeadNode IS NULL"));
+                Assert.Equal(2, StandIn.Scalar(destination, "SELECT count(*) FROM SysMst WHERE SysMst_vFormName<>'frmNote'"));
+            });
+        }
+
+        [Fact]
         public void Compare_leaves_tables_only_in_the_destination_alone_and_reports_a_missing_setup_table()
         {
             string source = StandIn.NewDb("src", Data + "setup_tables.sql", Data + "source.sql");
