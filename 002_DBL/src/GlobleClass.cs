@@ -18,9 +18,8 @@ public class GlobleClass
 			if (value != "")
 			{
 
-				// Converts through single precision, so large or fractional values lose digits.
-				// Example: "123456789" becomes 123456792. Parsing uses the current culture.
-				val = Convert.ToSingle(value);
+				// Parsing uses the current culture.
+				val = Convert.ToDouble(value);
 			}
 		}
 		catch (Exception ex)

@@ -41,6 +41,20 @@ namespace DBL.Tests
         }
 
         [Fact]
+        public void Dates_with_a_24_hour_time_or_already_in_year_month_day_form_are_stored_as_they_read()
+        {
+            var bill = new PurchaseMasterProperty { Bill_No = "P1", Bill_Date = "05/03/2024 14:30", InsertTime = "2024-03-06 10:15 AM" };
+            Assert.Equal(1, dbl.Insert(bill, bill.Table_name));
+            DataRow row = dbl.ExecuteDataTable("SELECT Bill_Date, InsertTime FROM PurchaseMaster").Rows[0];
+            Assert.Equal(new object[] { new DateTime(2024, 3, 5, 14, 30, 0), new DateTime(2024, 3, 6, 10, 15, 0) }, new[] { row["Bill_Date"], row["InsertTime"] });
+
+            var account = new AccountMasterProperty { AccountOpenDate = "05/03/2024  10:30 AM", InsertTime = "05/03/2024 14:30" };
+            Assert.Equal(new[] { "2024-03-05  10:30 AM", "2024-03-05 14:30" }, new[] { account.AccountOpenDate, account.InsertTime });
+            Assert.Equal("2024-03-05 14:30:00", new SalesMasterTransProperty { UpdateTime = "05/03/2024 14:30:00" }.UpdateTime);
+            Assert.Equal("2024-03-05", new PurchaseMasterTransProperty { InsertTime = "2024-03-05" }.InsertTime);
+        }
+
+        [Fact]
         public void Update_of_a_code_master_is_keyed_on_CodeId()
         {
             dbl.Insert(new CodeMasterProperty { Head_Code = "UNIT", Code_Desc = "Box" }, "CodeMaster");

@@ -11,6 +11,7 @@ namespace DBL.Tests
         public void Val_parses_numbers_and_gives_null_for_empty_or_bad_text()
         {
             Assert.Equal(12.5, g.Val("12.5"));
+            Assert.Equal(123456789.01, g.Val("123456789.01"));
             Assert.Null(g.Val(""));
             Assert.Null(g.Val("abc"));
         }

@@ -186,9 +186,10 @@ namespace DBL
             // only: 05/03/2024 becomes 2024-03-05.
             get
             {
-                if (string.IsNullOrEmpty(_AccountOpenDate))
+                if (string.IsNullOrEmpty(_AccountOpenDate) || !_AccountOpenDate.Contains("/"))
                 {
-                    // Null or empty values pass through unchanged.
+                    // Null or empty values, and values with no '/' (already yyyy-MM-dd), pass
+                    // through unchanged.
                     return _AccountOpenDate;
                 }
                 else if (_AccountOpenDate.Length < 11)
@@ -199,13 +200,12 @@ namespace DBL
                 }
                 else
                 {
-                    // Longer input is split on spaces into date, time and AM/PM: "05/03/2024 10:30
-                    // AM" becomes "2024-03-05 10:30 AM". It needs exactly those three
-                    // space-separated parts.
+                    // Longer input is the date and what follows its first space: "05/03/2024 10:30
+                    // AM" becomes "2024-03-05 10:30 AM", "05/03/2024 14:30" "2024-03-05 14:30".
                     string[] y = _AccountOpenDate.Split(' ');
                     string[] x = y[0].Split('/');
                     string DateFieldToString = x[2] + "-" + x[1] + "-" + x[0];
-                    return DateFieldToString + " " + y[1] + " " + y[2];
+                    return DateFieldToString + " " + string.Join(" ", y, 1, y.Length - 1);
                 }
             }
             set
@@ -277,11 +277,11 @@ namespace DBL
         private string _InsertTime;
         public string InsertTime
         {
-            // A date of fewer than 11 characters is reordered alone. A longer value must hold a
-            // time and AM/PM after single spaces, or indexing y[2] throws.
+            // A date of fewer than 11 characters is reordered alone. A longer value keeps the
+            // time after its first space as it is.
             get
             {
-                if (string.IsNullOrEmpty(_InsertTime))
+                if (string.IsNullOrEmpty(_InsertTime) || !_InsertTime.Contains("/"))
                 {
                     return _InsertTime;
                 }
@@ -296,7 +296,7 @@ namespace DBL
                     string[] y = _InsertTime.Split(' ');
                     string[] x = y[0].Split('/');
                     string DateFieldToString = x[2] + "-" + x[1] + "-" + x[0];
-                    return DateFieldToString + " " + y[1] + " " + y[2];
+                    return DateFieldToString + " " + string.Join(" ", y, 1, y.Length - 1);
                 }
             }
             set
@@ -315,7 +315,7 @@ namespace DBL
             get
             {
                 // An empty or null stored value is returned as is, without conversion.
-                if (string.IsNullOrEmpty(_UpdateTime))
+                if (string.IsNullOrEmpty(_UpdateTime) || !_UpdateTime.Contains("/"))
                 {
                     return _UpdateTime;
                 }
@@ -330,7 +330,7 @@ namespace DBL
                     string[] y = _UpdateTime.Split(' ');
                     string[] x = y[0].Split('/');
                     string DateFieldToString = x[2] + "-" + x[1] + "-" + x[0];
-                    return DateFieldToString + " " + y[1] + " " + y[2];
+                    return DateFieldToString + " " + string.Join(" ", y, 1, y.Length - 1);
                 }
             }
             set

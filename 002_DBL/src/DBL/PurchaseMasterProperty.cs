@@ -4,7 +4,8 @@ namespace DBL
     /// One purchase bill header row. Every numeric field is a nullable double, except cformtaken
     /// and TaxablePurchase, which are nullable ints. A null means no value was supplied, which is
     /// different from zero. The four date properties (Bill_Date, Challan_Date, InsertTime,
-    /// UpdateTime, LRDate) store whatever string is assigned and rewrite it on every read.
+    /// UpdateTime, LRDate) store whatever string is assigned and rewrite it on every read; a value
+    /// with no '/' (already year-month-day) is read back as it is.
     /// </summary>
     public class PurchaseMasterProperty
     {
@@ -42,13 +43,13 @@ namespace DBL
             // text.
             get 
             {
-                // A null or empty value is returned unchanged instead of being split.
-                if (string.IsNullOrEmpty(_Bill_Date))
+                // A null or empty value, or one with no '/' (already year-month-day), is returned
+                // unchanged instead of being split.
+                if (string.IsNullOrEmpty(_Bill_Date) || !_Bill_Date.Contains("/"))
                     return _Bill_Date;
 
                 // Ten characters or fewer means date only. "05/03/2017" becomes "2017-03-05".
-                // Parts are not padded, so "5/3/2017" becomes "2017-3-5". Any value with fewer
-                // than two slashes throws IndexOutOfRangeException here.
+                // Parts are not padded, so "5/3/2017" becomes "2017-3-5".
                 if (_Bill_Date.Length < 11)
                 {
                     string[] newSplit = _Bill_Date.Split('/');
@@ -56,19 +57,18 @@ namespace DBL
                 }
                 else
                 {
-                    // Longer values must have at least three space-separated tokens: the date, a
-                    // time, and one more token. "05/03/2017 10:15:00 AM" becomes "2017-03-05
-                    // 10:15:00 AM". A value like "05/03/2017 10:15" has only two tokens and
-                    // throws. Tokens after the third are dropped.
+                    // Longer values are the date and what follows its first space, kept as it
+                    // is: "05/03/2017 10:15:00 AM" becomes "2017-03-05 10:15:00 AM" and
+                    // "05/03/2017 14:15" becomes "2017-03-05 14:15".
                     string[] newSplitDt = _Bill_Date.Split(' ');
                     string[] newSplit = newSplitDt[0].Split('/');
-                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + newSplitDt[1] + " " + newSplitDt[2];
+                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + string.Join(" ", newSplitDt, 1, newSplitDt.Length - 1);
                     return _newDate;
                 }
             }
             // Stored as given with no check. The expected format is checked only when the value is
-            // read, so a bad value fails at read time, not here. Do not assign the year-month-day
-            // output back: it has no slashes and would throw on the next read.
+            // read, so a bad value fails at read time, not here. The year-month-day output may be
+            // assigned back: it has no slashes and reads back unchanged.
             set
             {
                 _Bill_Date = value;
@@ -89,13 +89,13 @@ namespace DBL
         {
             // Uses the same day/month/year to year-month-day rewrite as Bill_Date. Null or empty
             // is returned as is. Ten characters or fewer is treated as a date only. Longer values
-            // need a date, a time and a third token separated by spaces.
+            // are a date and a time separated by a space.
             get
             {
-                if (string.IsNullOrEmpty(_Challan_Date))
+                if (string.IsNullOrEmpty(_Challan_Date) || !_Challan_Date.Contains("/"))
                     return _Challan_Date;
 
-                // "12/11/2016" is returned as "2016-11-12". A string without two slashes throws.
+                // "12/11/2016" is returned as "2016-11-12".
                 if (_Challan_Date.Length < 11)
                 {
                     string[] newSplit = _Challan_Date.Split('/');
@@ -103,11 +103,10 @@ namespace DBL
                 }
                 else
                 {
-                    // "12/11/2016 09:30:00 PM" is returned as "2016-11-12 09:30:00 PM". Fewer than
-                    // three space-separated tokens throws.
+                    // "12/11/2016 09:30:00 PM" is returned as "2016-11-12 09:30:00 PM".
                     string[] newSplitDt = _Challan_Date.Split(' ');
                     string[] newSplit = newSplitDt[0].Split('/');
-                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + newSplitDt[1] + " " + newSplitDt[2];
+                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + string.Join(" ", newSplitDt, 1, newSplitDt.Length - 1);
                     return _newDate;
                 }
             }
@@ -716,11 +715,11 @@ namespace DBL
         private string _InsertTime;
         public string InsertTime
         {
-            // The audit stamp is read back as year-month-day, with the time and third token kept
+            // The audit stamp is read back as year-month-day, with the time after it kept
             // unchanged when present. "01/04/2018 11:05:10 AM" reads as "2018-04-01 11:05:10 AM".
             get
             {
-                if (string.IsNullOrEmpty(_InsertTime))
+                if (string.IsNullOrEmpty(_InsertTime) || !_InsertTime.Contains("/"))
                     return _InsertTime;
 
                 // A stamp of ten characters or fewer is treated as a date only, split on '/' and
@@ -732,11 +731,9 @@ namespace DBL
                 }
                 else
                 {
-                    // Splitting on a single space means a double space creates an empty token.
-                    // That shifts the time and the trailing token.
                     string[] newSplitDt = _InsertTime.Split(' ');
                     string[] newSplit = newSplitDt[0].Split('/');
-                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + newSplitDt[1] + " " + newSplitDt[2];
+                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + string.Join(" ", newSplitDt, 1, newSplitDt.Length - 1);
                     return _newDate;
                 }
             }
@@ -756,7 +753,7 @@ namespace DBL
             // passed through. A day/month/year stamp comes back as year-month-day.
             get
             {
-                if (string.IsNullOrEmpty(_UpdateTime))
+                if (string.IsNullOrEmpty(_UpdateTime) || !_UpdateTime.Contains("/"))
                     return _UpdateTime;
 
                 // "30/06/2019" reads as "2019-06-30".
@@ -767,15 +764,14 @@ namespace DBL
                 }
                 else
                 {
-                    // "30/06/2019 04:00:00 PM" reads as "2019-06-30 04:00:00 PM". Fewer than three
-                    // space-separated tokens throws.
+                    // "30/06/2019 04:00:00 PM" reads as "2019-06-30 04:00:00 PM".
                     string[] newSplitDt = _UpdateTime.Split(' ');
                     string[] newSplit = newSplitDt[0].Split('/');
-                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + newSplitDt[1] + " " + newSplitDt[2];
+                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + string.Join(" ", newSplitDt, 1, newSplitDt.Length - 1);
                     return _newDate;
                 }
             }
-            // The stored stamp must use '/' between day, month and year, or later reads throw.
+            // A stamp with '/' is taken as day/month/year; one without is read back as it is.
             set
             {
                 _UpdateTime = value;
@@ -874,10 +870,10 @@ namespace DBL
         public string LRDate
         {
             // The LR date uses the same rewrite. Empty is passed through. A date only is reversed.
-            // A date, time and third token have only the date part reversed.
+            // A date and time have only the date part reversed.
             get
             {
-                if (string.IsNullOrEmpty(_LRDate))
+                if (string.IsNullOrEmpty(_LRDate) || !_LRDate.Contains("/"))
                     return _LRDate;
 
                 // "15/08/2017" reads as "2017-08-15".
@@ -891,11 +887,11 @@ namespace DBL
                     // "15/08/2017 08:00:00 AM" reads as "2017-08-15 08:00:00 AM".
                     string[] newSplitDt = _LRDate.Split(' ');
                     string[] newSplit = newSplitDt[0].Split('/');
-                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + newSplitDt[1] + " " + newSplitDt[2];
+                    string _newDate = newSplit[2] + "-" + newSplit[1] + "-" + newSplit[0] + " " + string.Join(" ", newSplitDt, 1, newSplitDt.Length - 1);
                     return _newDate;
                 }
             }
-            // The raw value is kept. The day/month/year form is required for reads to succeed.
+            // The raw value is kept. A value without '/' is read back as it is.
             set
             {
                 _LRDate = value;

@@ -165,8 +165,9 @@ public class PurchaseMasterTransProperty
     {
         get
         {
-            // Null or empty stored values are returned exactly as stored, with no conversion.
-            if (!string.IsNullOrEmpty(_InsertTime))
+            // Null or empty stored values, and values with no '/' (already year-month-day), are
+            // returned exactly as stored, with no conversion.
+            if (!string.IsNullOrEmpty(_InsertTime) && _InsertTime.Contains("/"))
             {
                 // A value of at most ten characters is treated as a date with no time part, such
                 // as "09/03/2024".
@@ -180,15 +181,14 @@ public class PurchaseMasterTransProperty
                 }
                 else
                 {
-                    // Longer values must split on single spaces into at least three tokens: date,
-                    // time and AM/PM. With fewer tokens the getter throws when the third one is
-                    // read.
+                    // Longer values are a date and the time after its first space, with or
+                    // without AM/PM.
                     string[] DateandTime = _InsertTime.Split(' ');
                     string[] Date = DateandTime[0].Split('/');
                     string Newdate = Date[2] + "-" + Date[1] + "-" + Date[0];
                     // The time and AM/PM text are appended unchanged, so "09/03/2024 04:30:00 PM"
                     // becomes "2024-03-09 04:30:00 PM".
-                    string Newdate1 = Newdate + " " + DateandTime[1] + " " + DateandTime[2];
+                    string Newdate1 = Newdate + " " + string.Join(" ", DateandTime, 1, DateandTime.Length - 1);
                     return Newdate1;
                 }
             }
@@ -197,8 +197,8 @@ public class PurchaseMasterTransProperty
                 return _InsertTime;
             }
         }
-        // Raw text is stored here and only the getter converts it, so copying the getter's output
-        // back into this setter reorders the date again on the next read.
+        // Raw text is stored here and only the getter converts it; the getter's output copied
+        // back into this setter has no '/' and reads back unchanged.
         set { _InsertTime = value; }
     }
     private string _UpdateTime;
@@ -207,10 +207,10 @@ public class PurchaseMasterTransProperty
         get
         {
             // Follows the same rules as InsertTime: null or empty values come back unchanged.
-            if (!string.IsNullOrEmpty(_UpdateTime))
+            if (!string.IsNullOrEmpty(_UpdateTime) && _UpdateTime.Contains("/"))
             {
                 // Ten characters or fewer is read as a date only; anything longer is split into
-                // date, time and AM/PM.
+                // the date and the time after it.
                 if (_UpdateTime.Length < 11)
                 {
                     string[] Dateonly = _UpdateTime.Split('/');
@@ -224,7 +224,7 @@ public class PurchaseMasterTransProperty
                     string[] Date = DateandTime[0].Split('/');
                     string Newdate = Date[2] + "-" + Date[1] + "-" + Date[0];
                     // "01/11/2021 11:05:00 AM" is returned as "2021-11-01 11:05:00 AM".
-                    string Newdate1 = Newdate + " " + DateandTime[1] + " " + DateandTime[2];
+                    string Newdate1 = Newdate + " " + string.Join(" ", DateandTime, 1, DateandTime.Length - 1);
                     return Newdate1;
                 }
             }

@@ -231,32 +231,31 @@ namespace DBL
             get
             {
                 // Null or empty is passed back unchanged, so an unset time stays unset and is
-                // never turned into a date string.
-                if (string.IsNullOrEmpty(_InsertTime))
+                // never turned into a date string; so is a value with no '/' (already
+                // year-month-day).
+                if (string.IsNullOrEmpty(_InsertTime) || !_InsertTime.Contains("/"))
                 {
                     return _InsertTime;
                 }
                 // A value shorter than 11 characters is taken as a bare day/month/year date, such
-                // as "05/03/2021", which comes back as "2021-03-05". Splitting on '/' must give at
-                // least three parts, or the indexing throws.
+                // as "05/03/2021", which comes back as "2021-03-05".
                 if (_InsertTime.Length < 11)
                 {
                     String[] date = _InsertTime.Split('/');
                     String dateMod = date[2] + "-" + date[1] + "-" + date[0];
                     return dateMod;
                 }
-                // A longer value is taken as "date time designator" separated by single spaces,
-                // such as "05/03/2021 10:15:00 AM", which comes back as "2021-03-05 10:15:00 AM".
-                // Fewer than three space-separated parts makes dateTime[2] throw, and any parts
-                // past the third are dropped.
+                // A longer value is taken as the date and the time after its first space, such
+                // as "05/03/2021 10:15:00 AM", which comes back as "2021-03-05 10:15:00 AM", or
+                // "05/03/2021 14:15" as "2021-03-05 14:15".
                 string[] dateTime = _InsertTime.Split(' ');
                 String[] dates = dateTime[0].Split('/');
                 String dateModOr = dates[2] + "-" + dates[1] + "-" + dates[0];
-                return dateModOr + " " + dateTime[1] + " " + dateTime[2];
+                return dateModOr + " " + string.Join(" ", dateTime, 1, dateTime.Length - 1);
 
             }
-            // The raw text is stored as given. The reorder happens only on read, so a get followed
-            // by a set of the same value would reorder the date a second time.
+            // The raw text is stored as given. The reorder happens only on read; a get followed
+            // by a set of the same value reads back unchanged, as it has no '/'.
             set
             {
                 _InsertTime = value;
@@ -266,14 +265,13 @@ namespace DBL
         private string _UpdateTime;
         /// <summary>
         /// This follows the same rules as InsertTime: null or empty passes through, a bare date
-        /// becomes year-month-day, and a date with a time keeps its first two space-separated time
-        /// parts.
+        /// becomes year-month-day, and a date with a time keeps the time after it.
         /// </summary>
         public string UpdateTime
         {
             get
             {
-                if (string.IsNullOrEmpty(_UpdateTime))
+                if (string.IsNullOrEmpty(_UpdateTime) || !_UpdateTime.Contains("/"))
                 {
                     return _UpdateTime;
                 }
@@ -288,7 +286,7 @@ namespace DBL
                 string[] dateTime = _UpdateTime.Split(' ');
                 String[] dates = dateTime[0].Split('/');
                 String dateModOr = dates[2] + "-" + dates[1] + "-" + dates[0];
-                return dateModOr + " " + dateTime[1] + " " + dateTime[2];
+                return dateModOr + " " + string.Join(" ", dateTime, 1, dateTime.Length - 1);
             }
             set
             {
