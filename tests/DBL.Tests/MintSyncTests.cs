@@ -46,6 +46,8 @@ namespace DBL.Tests
         [Fact]
         public void ExportAllData_puts_the_range_in_a_zip_on_the_clients_FTP_space_and_logs_it()
         {
+            // A purchase with brackets in its remarks and no bill row.
+            StandIn.Run(clientA, "INSERT INTO PurchaseMaster(Bill_No, Bill_Date, Account_Id, NetAmount, User_Id, Year_Id, Comp_Id, Remarks, InsertTime) VALUES('P-2', '2026-12-11', 2, 10, 1, 2, 1, '[urgent] {paid}', '2026-12-11 10:00')");
             JObject reply = Reply(Export(clientA, "CLIENTA", "01_12_2026", "31_12_2026"));
             Assert.Equal("true", (string)reply["success"]);
             Assert.Equal("File Export Successfully.", (string)reply["message"]);
@@ -58,6 +60,9 @@ namespace DBL.Tests
             var purchase = file["purchasemasterinsert"]["purchasemaster"][0];
             Assert.Equal("P-1", (string)purchase["Bill_No"]);
             Assert.Equal(2, ((JArray)purchase["accounttransaction"]).Count);
+            var second = file["purchasemasterinsert"]["purchasemaster"][1];
+            Assert.Equal("[urgent] {paid}", (string)second["Remarks"]);
+            Assert.Empty((JArray)second["purchasebillmaster"]);
             Assert.Equal(2, ((JArray)file["AccMstInsert"]).Count);
             Assert.Equal("6,5,4,3,2,1", (string)file["deletedata"]["accounttransaction"][0]["rowid"]);
 
@@ -69,9 +74,12 @@ namespace DBL.Tests
         [Fact]
         public void ImportAllData_brings_the_first_clients_masters_transactions_and_deletions_into_the_second()
         {
+            // A receipt with no contra account cannot be taken: the reply says so.
+            StandIn.Run(clientA, "INSERT INTO AccountTransaction(Transaction_Date, Transaction_Id, SubTransaction_Id, Transaction_Type, Account_Id, Trans_Account_ID, Dr_Amt, Cr_Amt, User_Id, Year_Id, Comp_Id, IsVarify, InsertTime) VALUES('2026-12-10', 10, 1, 'cr', 3, NULL, 0, 15, 1, 2, 1, 0, '2026-12-10 14:00')");
             Export(clientA, "CLIENTA", "01_12_2026", "31_12_2026");
             JObject reply = Reply(Import(clientB, "CLIENTB", "CLIENTA"));
             Assert.Equal("true", (string)reply["success"]);
+            Assert.Contains("Account transaction not imported: ", (string)reply["message"]);
 
             Assert.Equal(2, Rows(clientB, "SELECT * FROM AccountMaster").Rows.Count);
             DataRow item = Rows(clientB, "SELECT * FROM ItemMaster").Rows[0];
@@ -105,10 +113,13 @@ namespace DBL.Tests
         [Fact]
         public void A_later_export_of_changed_transactions_updates_the_imported_copies()
         {
+            StandIn.Run(clientA, "INSERT INTO GstTaxItemRateWiseMaster(FromRate, ToRate, SGSTTAXPerc, CessTaxPerc, User_Id, Year_Id, Comp_Id, InsertTime) VALUES(0, 1000, 6, NULL, 1, 2, 1, '2026-12-10 09:20')");
             Export(clientA, "CLIENTA", "01_12_2026", "31_12_2026");
             Import(clientB, "CLIENTB", "CLIENTA");
             StandIn.Run(clientA, "UPDATE PurchaseMaster SET Remarks='price corrected', NetAmount=90, UpdateTime='2027-01-05 10:00' WHERE RowId=1;"
                 + "UPDATE PurchaseMasterTrans SET Rate=45, Amount=90 WHERE RowID=1;"
+                + "UPDATE GstTaxItemRateWiseMaster SET SGSTTAXPerc=9, UpdateTime='2027-01-05 10:00';"
+                + "UPDATE AccountTransaction SET Transaction_Date='2026-12-12', UpdateTime='2027-01-05 10:00' WHERE Transaction_Type='cr';"
                 + "INSERT INTO PurchaseMasterTrans(Purchase_Id, Item_Id, Qty, Rate, Amount) VALUES(1, 1, 1, 0, 0)");
 
             Assert.Equal("true", (string)Reply(Export(clientA, "CLIENTA", "01_01_2027", "31_01_2027"))["success"]);
@@ -120,6 +131,8 @@ namespace DBL.Tests
             DataTable lines = Rows(clientB, "SELECT Rate, Amount, transfer_rowid FROM PurchaseMasterTrans ORDER BY transfer_rowid");
             Assert.Equal(new object[] { 45.0, 90.0, 1.0 }, lines.Rows[0].ItemArray);
             Assert.Equal(2.0, lines.Rows[1]["transfer_rowid"]);
+            Assert.Equal(9.0, Rows(clientB, "SELECT SGSTTAXPerc FROM GstTaxItemRateWiseMaster").Rows[0][0]);
+            Assert.Equal(new DateTime(2026, 12, 12), Rows(clientB, "SELECT Transaction_Date FROM AccountTransaction WHERE Transaction_Type='cr'").Rows[0][0]);
         }
 
         [Fact]

@@ -14,37 +14,41 @@ namespace MintSync
       
         public DataTable getdata(string Query, string ConnStr)
         {
-            SqlConnection Con = new SqlConnection(ConnStr);
-            DataTable dt = new DataTable();
-            SqlCommand Cmd = new SqlCommand(Query, Con);
-
-            if (Con.State == System.Data.ConnectionState.Open)
+            using (SqlConnection Con = new SqlConnection(ConnStr))
             {
-                Con.Close();
-            }
-            Con.Open();
-            Cmd.CommandTimeout = 800;
-            SqlDataAdapter DA = new SqlDataAdapter();
-            DA.SelectCommand = Cmd;
+                DataTable dt = new DataTable();
+                SqlCommand Cmd = new SqlCommand(Query, Con);
+
+                if (Con.State == System.Data.ConnectionState.Open)
+                {
+                    Con.Close();
+                }
+                Con.Open();
+                Cmd.CommandTimeout = 800;
+                SqlDataAdapter DA = new SqlDataAdapter();
+                DA.SelectCommand = Cmd;
           
-            DA.Fill(dt);
-            Con.Close();
-            return dt;
+                DA.Fill(dt);
+                Con.Close();
+                return dt;
+            }
         }
 
         public void insert_update_delete(string Query, string ConnStr)
         {
-            SqlConnection Con = new SqlConnection(ConnStr);           
-            SqlCommand Cmd = new SqlCommand(Query, Con);
-
-            if (Con.State == System.Data.ConnectionState.Open)
+            using (SqlConnection Con = new SqlConnection(ConnStr))
             {
+                SqlCommand Cmd = new SqlCommand(Query, Con);
+
+                if (Con.State == System.Data.ConnectionState.Open)
+                {
+                    Con.Close();
+                }
+                Con.Open();
+                Cmd.CommandTimeout = 800;
+                Cmd.ExecuteNonQuery();              
                 Con.Close();
             }
-            Con.Open();
-            Cmd.CommandTimeout = 800;
-            Cmd.ExecuteNonQuery();              
-            Con.Close();           
         }
 
 

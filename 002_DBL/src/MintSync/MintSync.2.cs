@@ -312,21 +312,22 @@ namespace MintSync
                                     dt_accounttransaction_record = ObjDbl.ExecuteDataTable(accounttransaction);
                                     if (dt_accounttransaction_record != null && dt_accounttransaction_record.Rows.Count > 0)
                                         recordfound = true;
-                                    // A serialized DataTable looks like "[{...}]". Removing every
-                                    // '[', ']' and '}' leaves an open "{...fields" object, so the
-                                    // child arrays that follow become extra properties of the same
-                                    // object. For example, "[{"RowId":7}]" becomes "{"RowId":7",
+                                    // A serialized DataTable looks like "[{...}]". Trimming the
+                                    // outer '[', ']' and '}' leaves an open "{...fields" object, so
+                                    // the child arrays that follow become extra properties of the
+                                    // same object; the values keep their own brackets. For example, "[{"RowId":7}]" becomes "{"RowId":7",
                                     // and this entry ends up as
                                     // {"RowId":7,"purchasemastertrans":[...],...}.
-                                    purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_purchasemaster_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_purchasemaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     purchasemasterinsert.Append(",\"purchasemastertrans\":");
                                     // The line items stay a JSON array, because their brackets are
                                     // not stripped.
                                     purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_purchasemastertrans_record, Formatting.Indented));
                                     purchasemasterinsert.Append(",\"purchasebillmaster\":");
-                                    // Only the brackets are removed here, so a single bill row is
-                                    // written as a plain object instead of a one-element array.
-                                    purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    // Only the outer brackets are trimmed, so a single bill row is
+                                    // written as a plain object instead of a one-element array;
+                                    // none or several stay an array.
+                                    purchasemasterinsert.Append(dt_purchasebillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented));
                                     purchasemasterinsert.Append(",\"accounttransaction\":");
                                     purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     // Closes the object that was left open by the header's
@@ -372,17 +373,18 @@ namespace MintSync
                                     string accounttransactionrowid = "SELECT TOP 1(rowid) FROM accounttransaction where transaction_id='" + dt_purchasemaster_update.Rows[i]["Account_Transaction_Id"] + "'";
                                     DataTable dt_accounttransaction_record_rowid = new DataTable();
                                     dt_accounttransaction_record_rowid = ObjDbl.ExecuteDataTable(accounttransactionrowid);
-                                    purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_purchasemaster_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_purchasemaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     purchasemasterupdate.Append(",\"purchasemastertrans\":");
                                     purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_purchasemastertrans_record, Formatting.Indented));
                                     purchasemasterupdate.Append(",\"purchasebillmaster\":");
-                                    purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    purchasemasterupdate.Append(dt_purchasebillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_purchasebillmaster_record, Formatting.Indented));
                                     purchasemasterupdate.Append(",\"accounttransaction\":");
                                     purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     purchasemasterupdate.Append(",\"accounttransrowid\":");
-                                    // The brackets are stripped so the rowid is written as a
-                                    // single object, such as {"rowid":12}, not as an array.
-                                    purchasemasterupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    // The outer brackets are trimmed so the rowid is written as a
+                                    // single object, such as {"rowid":12}, not as an array; with
+                                    // no row it stays [].
+                                    purchasemasterupdate.Append(dt_accounttransaction_record_rowid.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented));
                                     purchasemasterupdate.Append("}");
 
                                     if ((i + 1) < dt_purchasemaster_update.Rows.Count)
@@ -419,11 +421,11 @@ namespace MintSync
                                     string accounttransaction = "select * from accounttransaction where transaction_id='" + dt_salesmaster.Rows[i]["Account_Transaction_Id"] + "'";
                                     DataTable dt_accounttransaction_record = new DataTable();
                                     dt_accounttransaction_record = ObjDbl.ExecuteDataTable(accounttransaction);
-                                    salesmasterinsert.Append(JsonConvert.SerializeObject(dt_salesmaster_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    salesmasterinsert.Append(JsonConvert.SerializeObject(dt_salesmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     salesmasterinsert.Append(",\"salesmastertrans\":");
                                     salesmasterinsert.Append(JsonConvert.SerializeObject(dt_salesmastertrans_record, Formatting.Indented));
                                     salesmasterinsert.Append(",\"salesbillmaster\":");
-                                    salesmasterinsert.Append(JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesmasterinsert.Append(dt_salesbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented));
                                     salesmasterinsert.Append(",\"accounttransaction\":");
                                     salesmasterinsert.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     salesmasterinsert.Append("}");
@@ -465,15 +467,15 @@ namespace MintSync
                                     DataTable dt_accounttransaction_record_rowid = new DataTable();
                                     dt_accounttransaction_record_rowid = ObjDbl.ExecuteDataTable(accounttransactionrowid);
 
-                                    salesmasterupdate.Append(JsonConvert.SerializeObject(dt_salesmaster_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    salesmasterupdate.Append(JsonConvert.SerializeObject(dt_salesmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     salesmasterupdate.Append(",\"salesmastertrans\":");
                                     salesmasterupdate.Append(JsonConvert.SerializeObject(dt_salesmastertrans_record, Formatting.Indented));
                                     salesmasterupdate.Append(",\"salesbillmaster\":");
-                                    salesmasterupdate.Append(JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesmasterupdate.Append(dt_salesbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_salesbillmaster_record, Formatting.Indented));
                                     salesmasterupdate.Append(",\"accounttransaction\":");
                                     salesmasterupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     salesmasterupdate.Append(",\"accounttransrowid\":");
-                                    salesmasterupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesmasterupdate.Append(dt_accounttransaction_record_rowid.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented));
                                     salesmasterupdate.Append("}");
 
                                     if ((i + 1) < dt_salesmaster_update.Rows.Count)
@@ -513,11 +515,11 @@ namespace MintSync
                                     DataTable dt_accounttransaction_record = new DataTable();
                                     dt_accounttransaction_record = ObjDbl.ExecuteDataTable(accounttransaction);
 
-                                    purchasereturninsert.Append(JsonConvert.SerializeObject(dt_purchasereturnmst_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    purchasereturninsert.Append(JsonConvert.SerializeObject(dt_purchasereturnmst_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     purchasereturninsert.Append(",\"purchasereturnmsttrans\":");
                                     purchasereturninsert.Append(JsonConvert.SerializeObject(dt_PurchaseReturnMstTrans_record, Formatting.Indented));
                                     purchasereturninsert.Append(",\"purchasereturnbillmaster\":");
-                                    purchasereturninsert.Append(JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    purchasereturninsert.Append(dt_purchasereturnbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented));
                                     purchasereturninsert.Append(",\"accounttransaction\":");
                                     purchasereturninsert.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     purchasereturninsert.Append("}");
@@ -559,15 +561,15 @@ namespace MintSync
                                     DataTable dt_accounttransaction_record_rowid = new DataTable();
                                     dt_accounttransaction_record_rowid = ObjDbl.ExecuteDataTable(accounttransactionrowid);
 
-                                    purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_purchasereturnmst_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_purchasereturnmst_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     purchasereturnupdate.Append(",\"purchasereturnmsttrans\":");
                                     purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_PurchaseReturnMstTrans_record, Formatting.Indented));
                                     purchasereturnupdate.Append(",\"purchasereturnbillmaster\":");
-                                    purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    purchasereturnupdate.Append(dt_purchasereturnbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_purchasereturnbillmaster_record, Formatting.Indented));
                                     purchasereturnupdate.Append(",\"accounttransaction\":");
                                     purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     purchasereturnupdate.Append(",\"accounttransrowid\":");
-                                    purchasereturnupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    purchasereturnupdate.Append(dt_accounttransaction_record_rowid.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented));
                                     purchasereturnupdate.Append("}");
 
                                     if ((i + 1) < dt_purchasereturnmst_update.Rows.Count)
@@ -607,11 +609,11 @@ namespace MintSync
                                     string accounttransaction = "select * from accounttransaction where transaction_id='" + dt_salesReturnMst.Rows[i]["Account_Transaction_Id"] + "'";
                                     DataTable dt_accounttransaction_record = new DataTable();
                                     dt_accounttransaction_record = ObjDbl.ExecuteDataTable(accounttransaction);
-                                    salesreturninsert.Append(JsonConvert.SerializeObject(dt_salesReturnMst_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    salesreturninsert.Append(JsonConvert.SerializeObject(dt_salesReturnMst_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     salesreturninsert.Append(",\"salesreturnmsttrans\":");
                                     salesreturninsert.Append(JsonConvert.SerializeObject(dt_SalesReturnMstTrans_record, Formatting.Indented));
                                     salesreturninsert.Append(",\"salesreturnbillmaster\":");
-                                    salesreturninsert.Append(JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesreturninsert.Append(dt_salesreturnbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented));
                                     salesreturninsert.Append(",\"accounttransaction\":");
                                     salesreturninsert.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     salesreturninsert.Append("}");
@@ -653,15 +655,15 @@ namespace MintSync
                                     DataTable dt_accounttransaction_record_rowid = new DataTable();
                                     dt_accounttransaction_record_rowid = ObjDbl.ExecuteDataTable(accounttransactionrowid);
 
-                                    salesreturnupdate.Append(JsonConvert.SerializeObject(dt_salesReturnMst_record, Formatting.Indented).Replace("[", "").Replace("]", "").Replace("}", ""));
+                                    salesreturnupdate.Append(JsonConvert.SerializeObject(dt_salesReturnMst_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     salesreturnupdate.Append(",\"salesreturnmsttrans\":");
                                     salesreturnupdate.Append(JsonConvert.SerializeObject(dt_SalesReturnMstTrans_record, Formatting.Indented));
                                     salesreturnupdate.Append(",\"salesreturnbillmaster\":");
-                                    salesreturnupdate.Append(JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesreturnupdate.Append(dt_salesreturnbillmaster_record.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_salesreturnbillmaster_record, Formatting.Indented));
                                     salesreturnupdate.Append(",\"accounttransaction\":");
                                     salesreturnupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record, Formatting.Indented));
                                     salesreturnupdate.Append(",\"accounttransrowid\":");
-                                    salesreturnupdate.Append(JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Replace("[", "").Replace("]", ""));
+                                    salesreturnupdate.Append(dt_accounttransaction_record_rowid.Rows.Count == 1 ? JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n') : JsonConvert.SerializeObject(dt_accounttransaction_record_rowid, Formatting.Indented));
                                     salesreturnupdate.Append("}");
 
                                     if ((i + 1) < dt_salesReturnMst_update.Rows.Count)

@@ -1500,7 +1500,7 @@ namespace MintSync
                                 prop.SGSTTAXPerc = ObjGloble.Val(_jObjData[iTbl]["SGSTTAXPerc"].ToString());
                                 prop.CGSTTAXPerc = ObjGloble.Val(_jObjData[iTbl]["CGSTTAXPerc"].ToString());
                                 prop.UGSTTAXPerc = ObjGloble.Val(_jObjData[iTbl]["UGSTTAXPerc"].ToString());
-                                prop.CessTaxPerc = Convert.ToDouble(_jObjData[iTbl]["CessTaxPerc"].ToString());
+                                prop.CessTaxPerc = ObjGloble.Val(_jObjData[iTbl]["CessTaxPerc"].ToString()) ?? 0;
                                 prop.User_Id = Convert.ToDouble(_jObjData[iTbl]["User_Id"].ToString());
                                 prop.Year_Id = Convert.ToDouble(_jObjData[iTbl]["Year_Id"].ToString());
                                 prop.Comp_Id = Convert.ToDouble(_jObjData[iTbl]["Comp_Id"].ToString());

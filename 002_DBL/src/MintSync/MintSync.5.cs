@@ -56,9 +56,9 @@ namespace MintSync
                 // in that order.
                 for (int c = 0; c < checkarr.Count; c++)
                 {
-                    // Any exception for a group lands in the empty catch below. The failing group
-                    // is skipped and the loop moves on. Entries from that group that were already
-                    // inserted stay inserted.
+                    // Any exception for a group lands in the catch below, which names it in the
+                    // reply. The failing group is skipped and the loop moves on. Entries from that
+                    // group that were already inserted stay inserted.
                     try
                     {
                         // A group is only inserted when no local row already carries its rowid in
@@ -78,8 +78,8 @@ namespace MintSync
                                         {
                                             // Each entry has its own try block. An entry with a
                                             // missing field, which makes ToString throw, or with a
-                                            // number that does not parse is skipped, and the other
-                                            // entries still go in.
+                                            // number that does not parse is skipped with its error
+                                            // named in the reply, and the other entries still go in.
                                             try
                                             {
                                                 // The entry is only taken when both its company and
@@ -130,7 +130,7 @@ namespace MintSync
                                                     retInt += ObjDbl.Insert(prop, prop.Table_name);
                                                 }
                                             }
-                                            catch { }
+                                            catch (Exception ex) { _JsonREturn_Msg += "Account transaction not imported: " + ex.Message + "\n"; }
                                         }
                                     }
                                     // Handled exactly like "cr": the same per-entry try block, the
@@ -171,7 +171,7 @@ namespace MintSync
                                                     retInt += ObjDbl.Insert(prop1, prop1.Table_name);
                                                 }
                                             }
-                                            catch { }
+                                            catch (Exception ex) { _JsonREturn_Msg += "Account transaction not imported: " + ex.Message + "\n"; }
                                         }
                                     }
                                     // Handled exactly like "cr". Within one group, the arrays are
@@ -211,7 +211,7 @@ namespace MintSync
                                                     retInt += ObjDbl.Insert(prop2, prop2.Table_name);
                                                 }
                                             }
-                                            catch { }
+                                            catch (Exception ex) { _JsonREturn_Msg += "Account transaction not imported: " + ex.Message + "\n"; }
                                         }
                                     }
                                     // Handled exactly like "cr". This is the last array processed
@@ -251,12 +251,12 @@ namespace MintSync
                                                     retInt += ObjDbl.Insert(prop3, prop3.Table_name);
                                                 }
                                             }
-                                            catch { }
+                                            catch (Exception ex) { _JsonREturn_Msg += "Account transaction not imported: " + ex.Message + "\n"; }
                                         }
                                     }
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { _JsonREturn_Msg += "Account transaction not imported: " + ex.Message + "\n"; }
                 }
             }
 
@@ -318,11 +318,11 @@ namespace MintSync
                                                prop.User_Id = Convert.ToDouble(cras[m]["User_Id"].ToString());
                                                prop.Year_Id = Convert.ToDouble(cras[m]["Year_Id"].ToString());
                                                prop.Comp_Id = Convert.ToDouble(cras[m]["Comp_Id"].ToString());
-                                               // Only the update stamps are set here.
-                                               // Transaction_Date, InsertTime and
-                                               // InsertComputerName are never assigned in this
-                                               // path, so what Update does with those fields
-                                               // depends on Update.
+                                               prop.Transaction_Date = ObjGloble.GetDate(cras[m]["Transaction_Date"].ToString());
+                                               // Transaction_Date is taken from the file with the
+                                               // update stamps. InsertTime and InsertComputerName
+                                               // are not assigned in this path, so Update leaves
+                                               // them as they are.
                                                prop.UpdateComputerName = cras[m]["UpdateComputerName"].ToString();
                                                // The update time comes from GetServerDatetimeForDBL
                                                // at import, just like the insert time.
@@ -334,7 +334,7 @@ namespace MintSync
                                            }
                                        }
                                    }
-                                   catch { }
+                                   catch (Exception ex) { _JsonREturn_Msg += "Account transaction not updated: " + ex.Message + "\n"; }
                                 }
                             }
 
@@ -374,6 +374,7 @@ namespace MintSync
                                                 prop1.User_Id = Convert.ToDouble(cpas[m]["User_Id"].ToString());
                                                 prop1.Year_Id = Convert.ToDouble(cpas[m]["Year_Id"].ToString());
                                                 prop1.Comp_Id = Convert.ToDouble(cpas[m]["Comp_Id"].ToString());
+                                                prop1.Transaction_Date = ObjGloble.GetDate(cpas[m]["Transaction_Date"].ToString());
                                                 prop1.UpdateComputerName = cpas[m]["UpdateComputerName"].ToString();
                                                 prop1.UpdateTime = GetServerDatetimeForDBL();
                                                 prop1.RowId = Convert.ToDouble(update.Rows[0]["RowId"]);
@@ -381,7 +382,7 @@ namespace MintSync
                                             }
                                         }
                                     }
-                                    catch { }
+                                    catch (Exception ex) { _JsonREturn_Msg += "Account transaction not updated: " + ex.Message + "\n"; }
                                 }
                             }
 
@@ -419,13 +420,14 @@ namespace MintSync
                                                 prop2.User_Id = Convert.ToDouble(brs[n]["User_Id"].ToString());
                                                 prop2.Year_Id = Convert.ToDouble(brs[n]["Year_Id"].ToString());
                                                 prop2.Comp_Id = Convert.ToDouble(brs[n]["Comp_Id"].ToString());
+                                                prop2.Transaction_Date = ObjGloble.GetDate(brs[n]["Transaction_Date"].ToString());
                                                 prop2.UpdateTime = GetServerDatetimeForDBL();
                                                 prop2.RowId = Convert.ToDouble(update.Rows[0]["RowId"]);
                                                 retInt += ObjDbl.Update(prop2, prop2.Table_name);
                                             }
                                         }
                                     }
-                                    catch { }
+                                    catch (Exception ex) { _JsonREturn_Msg += "Account transaction not updated: " + ex.Message + "\n"; }
                                 }
                             }
 
@@ -462,6 +464,7 @@ namespace MintSync
                                                 prop3.User_Id = Convert.ToDouble(bps[k]["User_Id"].ToString());
                                                 prop3.Year_Id = Convert.ToDouble(bps[k]["Year_Id"].ToString());
                                                 prop3.Comp_Id = Convert.ToDouble(bps[k]["Comp_Id"].ToString());
+                                                prop3.Transaction_Date = ObjGloble.GetDate(bps[k]["Transaction_Date"].ToString());
                                                 prop3.UpdateComputerName = bps[k]["UpdateComputerName"].ToString();
                                                 prop3.UpdateTime = GetServerDatetimeForDBL();
                                                 prop3.RowId = Convert.ToDouble(update.Rows[0]["RowId"]);
@@ -469,16 +472,16 @@ namespace MintSync
                                             }
                                         }
                                     }
-                                    catch { }
+                                    catch (Exception ex) { _JsonREturn_Msg += "Account transaction not updated: " + ex.Message + "\n"; }
                                 }
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { _JsonREturn_Msg += "Account transaction not updated: " + ex.Message + "\n"; }
                 }
             }
             // Entries that were skipped, whether filtered out by company or year, failed to parse
-            // or had no match, add nothing to this total.
+            // or had no match, add nothing to this total; the failures are named in the reply.
             return retInt;
         }
     }

@@ -287,6 +287,7 @@ namespace MintSync
             try
             {
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                response.Close();
                 return true;
             }
             catch (WebException ex)
@@ -397,9 +398,8 @@ namespace MintSync
                 }
                 else
                     strmsg = "client not registered.";
-            // The message is not escaped, so a quote in an exception text makes the JSON
-            // malformed.
-            return "{\"result\":  {\"success\":\"" + result+ "\",\"message\":\"" + strmsg + "\"}}";
+            // The message is written as an escaped JSON string.
+            return "{\"result\":  {\"success\":\"" + result+ "\",\"message\":" + JsonConvert.ToString(strmsg) + "}}";
         }
         #endregion
     }

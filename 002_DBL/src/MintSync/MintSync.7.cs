@@ -112,11 +112,13 @@ namespace MintSync
                 Prop(line, transLink, localHeaderId);
                 retInt += Import_TransferUpsert(line, lines[m]);
             }
-            if (h[billKey] is JObject)
+            // One bill row comes as an object, several as an array.
+            JArray bills = h[billKey] is JObject ? new JArray(h[billKey]) : h[billKey] as JArray;
+            for (int m = 0; bills != null && m < bills.Count; m++)
             {
-                object bill = FromJson(billType, h[billKey]);
+                object bill = FromJson(billType, bills[m]);
                 Prop(bill, billLink, localHeaderId);
-                retInt += Import_TransferUpsert(bill, h[billKey]);
+                retInt += Import_TransferUpsert(bill, bills[m]);
             }
             return retInt;
         }
