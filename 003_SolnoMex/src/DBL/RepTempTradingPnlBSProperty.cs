@@ -139,14 +139,14 @@ namespace DBL
                     }
                     else
                     {
-                        // Longer values must hold a date, a time and a third token separated by
-                        // single spaces, such as "05/03/2024 10:15:00 AM" becoming "2024/03/05
-                        // 10:15:00 AM". A value with no space, or fewer than three tokens, throws.
+                        // Longer values hold a date and the time after its first space, such as
+                        // "05/03/2024 10:15:00 AM" becoming "2024/03/05 10:15:00 AM" or
+                        // "05/03/2024 14:15" becoming "2024/03/05 14:15".
                         string[] datetimeArray = inserttime.Split(' ');
                         string[] dateAry = datetimeArray[0].Split('/');
                         string insertDate = dateAry[2] + "/" + dateAry[1] + "/" + dateAry[0];
 
-                        string insertTime = insertDate + " " + datetimeArray[1] + " " + datetimeArray[2];
+                        string insertTime = insertDate + " " + string.Join(" ", datetimeArray, 1, datetimeArray.Length - 1);
 
                         return insertTime;
                     }
@@ -182,13 +182,12 @@ namespace DBL
                     }
                     else
                     {
-                        // Needs three space-separated tokens, and anything after the third is
-                        // dropped.
+                        // The time after the date's first space is kept as it is.
                         string[] datetimeArray = updatetime.Split(' ');
                         string[] dateAry = datetimeArray[0].Split('/');
                         string updateDate = dateAry[2] + "/" + dateAry[1] + "/" + dateAry[0];
 
-                        string updateTime = updateDate + " " + datetimeArray[1] + " " + datetimeArray[2];
+                        string updateTime = updateDate + " " + string.Join(" ", datetimeArray, 1, datetimeArray.Length - 1);
 
                         return updateTime;
                     }

@@ -66,11 +66,11 @@ public class RepTempTradingPnlBSTreeProperty
 				string[] array = _bsLlt.Split('/');
 				return array[2] + "-" + array[1] + "-" + array[0];
 			}
-			// Longer values need date, time and a third space-separated part, e.g. "05/03/2024
-			// 10:15:00 AM" becomes "2024-03-05 10:15:00 AM".
+			// Longer values are a date and the time after it, e.g. "05/03/2024 10:15:00 AM"
+			// becomes "2024-03-05 10:15:00 AM", "05/03/2024 14:15" "2024-03-05 14:15".
 			string[] array2 = _bsLlt.Split(' ');
 			string[] array3 = array2[0].Split('/');
-			return array3[2] + "-" + array3[1] + "-" + array3[0] + " " + array2[1] + " " + array2[2];
+			return array3[2] + "-" + array3[1] + "-" + array3[0] + " " + string.Join(" ", array2, 1, array2.Length - 1);
 		}
 		set
 		{
@@ -94,7 +94,7 @@ public class RepTempTradingPnlBSTreeProperty
 			}
 			string[] array2 = _insertTime.Split(' ');
 			string[] array3 = array2[0].Split('/');
-			return array3[2] + "-" + array3[1] + "-" + array3[0] + " " + array2[1] + " " + array2[2];
+			return array3[2] + "-" + array3[1] + "-" + array3[0] + " " + string.Join(" ", array2, 1, array2.Length - 1);
 		}
 		set
 		{

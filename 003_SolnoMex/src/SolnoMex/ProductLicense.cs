@@ -1234,7 +1234,7 @@ namespace SolnoMex
             catch
             {
             }
-            return "";
+            return returnFormJson;
         }
 
         public void SetInactive()

@@ -391,6 +391,10 @@ namespace SolnoMex
                     if (this.SaveData())
                     {
                         this.isChanged = false;
+                        // Reloaded so the saved machines carry their ClientId and a second OK does
+                        // not insert them again.
+                        this.DataGridList.Rows.Clear();
+                        this.LoadClientNodeList();
                         if (MessageBox.Show("処理を続けますか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         {
                             this.Close();
@@ -407,14 +411,16 @@ namespace SolnoMex
                     try
                     {
                         // An empty grid clears every temp = 1 machine at once, because SaveData
-                        // would have nothing to iterate; any failure here is swallowed and the
-                        // user is still asked whether to continue.
+                        // would have nothing to iterate; a failure is shown and the machines stay
+                        // unsaved.
                         this.dbl.ExecuteDataTable("DELETE FROM MasterMachine WHERE isnull(temp, 0) = 1");
                     }
                     catch (Exception exception1)
                     {
                         ProjectData.SetProjectError(exception1);
                         ProjectData.ClearProjectError();
+                        MessageBox.Show("データの保存に失敗しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        return;
                     }
                     this.isChanged = false;
                     if (MessageBox.Show("処理を続けますか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -555,6 +561,7 @@ namespace SolnoMex
                     {
                         ProjectData.SetProjectError(exception1);
                         ProjectData.ClearProjectError();
+                        return false;
                     }
                 }
                 return true;
