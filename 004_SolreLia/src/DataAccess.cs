@@ -26,18 +26,20 @@ namespace SolreLia
         public DataTable getdata(string _Query)
         {
             SetOnlineConnectionStr();
-            SqlConnection conn = new SqlConnection(_ConStr);
-            DataTable tbl = new DataTable();
-            cmd = new SqlCommand(_Query, conn);
-            if (conn.State == ConnectionState.Open)
-                conn.Close();
-            conn.Open();
-            cmd.CommandTimeout = 800;
+            using (SqlConnection conn = new SqlConnection(_ConStr))
+            {
+                DataTable tbl = new DataTable();
+                cmd = new SqlCommand(_Query, conn);
+                if (conn.State == ConnectionState.Open)
+                    conn.Close();
+                conn.Open();
+                cmd.CommandTimeout = 800;
 
-            adp.SelectCommand = cmd;
-            adp.Fill(tbl);
-            conn.Close();
-            return tbl;
+                adp.SelectCommand = cmd;
+                adp.Fill(tbl);
+                conn.Close();
+                return tbl;
+            }
         }
 
         public void insert_update_delete(string _Query)
@@ -45,18 +47,22 @@ namespace SolreLia
             try
             {
                 SetOnlineConnectionStr();
-                SqlConnection conn = new SqlConnection(_ConStr);
-                cmd = new SqlCommand(_Query, conn);
-                if (conn.State == ConnectionState.Open)
+                using (SqlConnection conn = new SqlConnection(_ConStr))
+                {
+                    cmd = new SqlCommand(_Query, conn);
+                    if (conn.State == ConnectionState.Open)
+                        conn.Close();
+                    conn.Open();
+                    cmd.CommandTimeout = 800;
+                    cmd.ExecuteNonQuery();
                     conn.Close();
-                conn.Open();
-                cmd.CommandTimeout = 800;
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                }
             }
             catch (Exception ex)
             {
+                // The caller learns of the failed write.
                 string msg = ex.Message.ToString();
+                throw;
             }
         }
 
@@ -67,14 +73,16 @@ namespace SolreLia
             try
             {
                 SetOnlineConnectionStr();
-                SqlConnection conn = new SqlConnection(_ConStr);
-                cmd = new SqlCommand(_Query, conn);
-                if (conn.State == ConnectionState.Open)
+                using (SqlConnection conn = new SqlConnection(_ConStr))
+                {
+                    cmd = new SqlCommand(_Query, conn);
+                    if (conn.State == ConnectionState.Open)
+                        conn.Close();
+                    conn.Open();
+                    cmd.CommandTimeout = 800;
+                    ret = cmd.ExecuteNonQuery();
                     conn.Close();
-                conn.Open();
-                cmd.CommandTimeout = 800;
-                ret = cmd.ExecuteNonQuery();
-                conn.Close();
+                }
             }
             catch (Exception ex)
             {

@@ -229,10 +229,10 @@ namespace SolreLia
 			{
 				if (!IsSubScriptionExpired())
 				{
-					CloudProcess();
-					// chkClose starts checked, so a manual upload ends the process unless the user
-					// clears it. The process exits whether or not the upload succeeded.
-					if (chkClose.Checked)
+					bool uploaded = CloudProcess();
+					// chkClose starts checked, so a successful manual upload ends the process unless
+					// the user clears it. After a failure the window stays open with its message.
+					if (uploaded && chkClose.Checked)
 					{
 						Exit();
 					}
@@ -534,8 +534,9 @@ namespace SolreLia
 										string filenamewithnewdate = Get_UploadFileNewName(_File_FromPath);
 										// A file larger than the whole allocation is refused
 										// before any deletion, so old backups are never removed
-										// for a file that could not fit anyway.
-										if (availablesize > 0.0 && FileSizeInMb != 0.0 && FileSizeInMb <= Conversion.Val(dt.Rows[0]["AllocatedSize"].ToString()))
+										// for a file that could not fit anyway. A full space
+										// (nothing available) still goes on to free room.
+										if (availablesize >= 0.0 && FileSizeInMb != 0.0 && FileSizeInMb <= Conversion.Val(dt.Rows[0]["AllocatedSize"].ToString()))
 										{
 											System.Data.DataTable dtupdated = Objda.getdata("Select RowID,FileName,isnull(FileSizeInMB,0) AS FileSizeInMB from CloudDBFileUploadMaster where FileName='" + filenamewithnewdate.Replace("'", "''") + "' and customerid=" + _CustomerID);
 											if (dtupdated.Rows.Count > 0)
@@ -548,7 +549,7 @@ namespace SolreLia
 											// Auto-deletion runs only when the FTP folder already
 											// exists. A missing folder means there are no old
 											// files there to delete.
-											if (FTPDIRExists && availablesize > 0.0 && FileSizeInMb >= availablesize)
+											if (FTPDIRExists && availablesize >= 0.0 && FileSizeInMb >= availablesize)
 											{
 												try
 												{
@@ -891,6 +892,7 @@ namespace SolreLia
 				ftpObj.Credentials = new NetworkCredential(FTPUser, FTPPassword);
 				ftpObj.Method = "DELE";
 				FtpWebResponse ftpResponse = (FtpWebResponse)ftpObj.GetResponse();
+				ftpResponse.Close();
 				chk = 1;
 			}
 			else
@@ -931,6 +933,7 @@ namespace SolreLia
 				// Existence is checked by whether SIZE succeeds. Only a WebException means absent;
 				// other exceptions propagate.
 				FtpWebResponse response1 = (FtpWebResponse)ftp2.GetResponse();
+				response1.Close();
 				return true;
 			}
 			catch (WebException)
@@ -1138,6 +1141,7 @@ namespace SolreLia
 				// counts as not existing.
 				ftp2.Method = WebRequestMethods.Ftp.ListDirectory;
 				FtpWebResponse response1 = (FtpWebResponse)ftp2.GetResponse();
+				response1.Close();
 				chk = true;
 			}
 			catch (WebException)

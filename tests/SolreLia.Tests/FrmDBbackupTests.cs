@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -136,8 +137,10 @@ namespace SolreLia.Tests
         {
             Window(new[] { "Shop", "yes", "manual", "no", "ShopDB", "CLIENTA", "Mobile" }, f =>
             {
-                Upload(f);
+                // With "close after backup" ticked, as it starts, a failed upload leaves the window open.
+                Ui.Get<Button>(f, "btnbackup").PerformClick();
                 Assert.EndsWith("File is not exists to upload.", Text(f, "lblMsg"));
+                Assert.True(f.Visible);
 
                 Backup(300000);
                 StandIn.Run(online, "UPDATE FTPDetailMaster SET AllocatedSize = 0.2 WHERE CustomerID = 1");
@@ -213,24 +216,27 @@ namespace SolreLia.Tests
         }
 
         [Fact]
-        public void Auto_mode_removes_the_oldest_backup_when_the_space_is_short_then_uploads()
+        public void Auto_mode_removes_the_oldest_backups_when_the_space_is_short_then_uploads()
         {
+            // The space is exactly full: the two oldest backups must go for the new one.
             StandIn.Run(online, "INSERT INTO CustomerMaster(ClientCode, CustomerName) VALUES('MART7', 'Mart 7');"
-                + "INSERT INTO FTPDetailMaster(CustomerID, FTPFolderName, AllocatedSize, SizeUsedInMB) VALUES(5, 'Mart7', 1, 0.6);"
+                + "INSERT INTO FTPDetailMaster(CustomerID, FTPFolderName, AllocatedSize, SizeUsedInMB) VALUES(5, 'Mart7', 1, 1);"
                 + "INSERT INTO CustomerSubscription(CustomerID, Subscription_Name, SubStatus, Start_Date, End_Date, IsBlock) VALUES(5, 'Mart Cloud', 'Active', '2026-01-01', '2099-12-31', 0);"
-                + "INSERT INTO CloudDBFileUploadMaster(FileName, FileSizeInMB, UploadDateTime, CustomerID, FTPID) VALUES('Saturday_20261212.zip', 0.6, '2026-12-12 21:00', 5, 5)");
+                + "INSERT INTO CloudDBFileUploadMaster(FileName, FileSizeInMB, UploadDateTime, CustomerID, FTPID) VALUES('Monday_20251201.zip', 0.3, '2025-12-01 21:00', 5, 5),"
+                + "('Tuesday_20251202.zip', 0.3, '2025-12-02 21:00', 5, 5), ('Wednesday_20251203.zip', 0.4, '2025-12-03 21:00', 5, 5)");
             string martFolder = Path.Combine(StandIn.Env("FTP_ROOT"), "cloudbackup", "Mart7");
             Directory.CreateDirectory(martFolder);
-            File.WriteAllBytes(Path.Combine(martFolder, "Saturday_20261212.zip"), new byte[629146]);
+            foreach (string old in new[] { "Monday_20251201.zip", "Tuesday_20251202.zip", "Wednesday_20251203.zip" })
+                File.WriteAllBytes(Path.Combine(martFolder, old), new byte[old.StartsWith("Wednesday") ? 419430 : 314573]);
             Process.Start("chown", "-R ftp:ftp " + martFolder).WaitForExit();
             Backup(524288, "MartDB");
 
             Assert.Equal(0, Start("Mart yes auto no MartDB MART7"));
-            Assert.Equal(new[] { weekday + "_" + today + ".zip" }, Array.ConvertAll(Directory.GetFiles(martFolder), Path.GetFileName));
-            Assert.Equal("Auto", StandIn.Scalar(online, "SELECT DeleteRemarks FROM CloudDBFileUploadMaster_Deleted WHERE FileName='Saturday_20261212.zip' AND CustomerID=5"));
+            Assert.Equal(new[] { "Wednesday_20251203.zip", weekday + "_" + today + ".zip" }.OrderBy(n => n), Directory.GetFiles(martFolder).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(2, StandIn.Scalar(online, "SELECT count(*) FROM CloudDBFileUploadMaster_Deleted WHERE DeleteRemarks='Auto' AND CustomerID=5"));
             Assert.Equal(weekday + "_" + today + ".zip", StandIn.Scalar(online, "SELECT FileName FROM CloudDBFileUploadMaster WHERE CustomerID=5 AND FileSizeInMB=0.5"));
-            Assert.Equal(1, StandIn.Scalar(online, "SELECT count(*) FROM CloudDBFileUploadMaster WHERE CustomerID=5"));
-            Assert.Equal(0.5, StandIn.Scalar(online, "SELECT SizeUsedInMB FROM FTPDetailMaster WHERE CustomerID=5"));
+            Assert.Equal(2, StandIn.Scalar(online, "SELECT count(*) FROM CloudDBFileUploadMaster WHERE CustomerID=5"));
+            Assert.Equal(0.9, StandIn.Scalar(online, "SELECT SizeUsedInMB FROM FTPDetailMaster WHERE CustomerID=5"));
         }
     }
 }
