@@ -315,9 +315,9 @@ namespace MintSync
                                     // A serialized DataTable looks like "[{...}]". Trimming the
                                     // outer '[', ']' and '}' leaves an open "{...fields" object, so
                                     // the child arrays that follow become extra properties of the
-                                    // same object; the values keep their own brackets. For example, "[{"RowId":7}]" becomes "{"RowId":7",
-                                    // and this entry ends up as
-                                    // {"RowId":7,"purchasemastertrans":[...],...}.
+                                    // same object; the values keep their own brackets. For
+                                    // example, "[{"RowId":7}]" becomes "{"RowId":7", and this entry
+                                    // ends up as {"RowId":7,"purchasemastertrans":[...],...}.
                                     purchasemasterinsert.Append(JsonConvert.SerializeObject(dt_purchasemaster_record, Formatting.Indented).Trim('[', ']', ' ', '\r', '\n').TrimEnd('}'));
                                     purchasemasterinsert.Append(",\"purchasemastertrans\":");
                                     // The line items stay a JSON array, because their brackets are
